@@ -1,0 +1,27 @@
+using UnityEngine;
+using game.protocol;
+using game.Notification;
+using game.Player;
+using game.Skill;
+using game.EffectMgr;
+
+
+namespace game.NetHandlers.Handlers
+{
+    [ICodeAnnotation(MsgIn.S2C_ItemInfos, "道具信息")]
+
+    public class S2C_ItemInfos_Handler : AbstractHandlers
+    {
+        public S2C_ItemInfos_Handler()
+            : base()
+        {
+        }
+
+        public override bool execute(ref byte[] data)
+        {
+            S2C_ItemInfos msg = S2C_ItemInfos.ParseFrom(data);
+            Messenger.Broadcast(PackageNotify.S2C_ItemInfos, msg);
+            return true;
+        }
+    }
+}

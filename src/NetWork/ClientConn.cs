@@ -1,0 +1,134 @@
+using System.Net.Sockets;
+using UnityEngine;
+
+using Google.ProtocolBuffers;
+
+using game.Control;
+using game.Guide;
+using game.Notification;
+using game.protocol;
+
+
+namespace game.NetWork
+{
+    public enum ConnMode
+    {
+        Socket = 0,
+        WebSocket = 1,
+    }
+
+    /// <summary>
+    /// Picks one transport from _connMode and forwards connect, disconnect and per-tick pumping to
+    /// it; the guide connection is kept beside it.
+    /// </summary>
+    public class ClientConn : AbstractComponent
+    {
+        private WSConn _ws_conn;
+        private GuideConn _guide_conn;
+        private SocketConn _skt_conn;
+
+        /// <summary>
+        /// Private and never assigned here, so it keeps its default value 0, which is Socket.
+        /// </summary>
+        private ConnMode _connMode;
+
+        public bool _usingGuide = false;
+        private int _guide_step = 0;
+
+        public ClientConn() { }
+
+        public override bool Init()
+        {
+            _usingGuide = false;
+            // Init builds and connects the transport; Connect below only reconnects one that Init
+            // already created.
+            switch(_connMode)
+            {
+            case ConnMode.WebSocket:
+                _ws_conn = new WSConn();
+                _ws_conn.Connect();
+                break;
+            case ConnMode.Socket:
+                _skt_conn = new SocketConn();
+                _skt_conn.Connect();
+                break;
+            }
+            return true;
+        }
+
+        public override void Destroy() { }
+        public override void Update() { }
+
+        public override void FixedUpdate() {
+
+            // Only the transport matching the mode is pumped; the other never sends or dispatches.
+            switch(_connMode)
+            {
+            case ConnMode.WebSocket:
+                if(_ws_conn != null) { _ws_conn.FixedUpdate(); }
+                break;
+            case ConnMode.Socket:
+                if(_skt_conn != null) { _skt_conn.FixedUpdate(); }
+                break;
+            }
+        }
+
+        public override void Reset() { }
+
+        public void Connect() {
+            switch(_connMode)
+            {
+            case ConnMode.WebSocket:
+                if(_ws_conn != null) { _ws_conn.Connect(); }
+                break;
+            case ConnMode.Socket:
+                if(_skt_conn != null) { _skt_conn.Connect(); }
+                break;
+            }
+        }
+
+        public void Disconnect() {
+            switch(_connMode)
+            {
+            case ConnMode.WebSocket:
+                if(_ws_conn != null) { _ws_conn.Disconnect(); }
+                break;
+            case ConnMode.Socket:
+                if(_skt_conn != null) { _skt_conn.Disconnect(); }
+                break;
+            }
+        }
+
+        public void EnableGuide(bool b, int step = 0)
+        {
+            _usingGuide = b;
+            _guide_step = step;
+            // The guide connection is built once; later calls only update the flag and step, and a
+            // new step does not reach it.
+            if(b && _guide_conn == null)
+            {
+                _guide_conn = new GuideConn();
+                _guide_conn.SetupManager(_guide_step);
+            }
+        }
+    }
+
+    public class CNetParam
+    {
+        /// <summary>
+        /// Read on every SocketConn.Connect, so a change takes effect at the next connect; WSConn
+        /// uses its own constants.
+        /// </summary>
+        public static string ADDRESS = "172.18.160.95";
+        public static int PORT = 9870;
+    }
+
+    /// <summary>
+    /// Outgoing, data holds the whole framed message with headers; incoming, only the payload after
+    /// the headers.
+    /// </summary>
+    public class CNetPackage {
+        public int code;
+        public byte[] data;
+    }
+}
