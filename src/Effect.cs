@@ -3,15 +3,6 @@ using game.Player;
 using UnityEngine;
 using System.Collections;
 
-/// <summary>
-/// Selects which owner RestoreSelf notifies. kBriok has no case and notifies no one.
-/// </summary>
-public enum EffectType {
-    kPlayer = 1,
-    kBriok  = 2,
-    kChest  = 3,
-};
-
 public class Effect : MonoBehaviour {
     Transform parent = null;
     EffectType type;

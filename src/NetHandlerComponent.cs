@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using game.protocol;
 using game.NetHandlers;
 using game.Notification;
-using game.EffectMgr;
 
 public class NetHandlerComponent : AbstractComponent
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using game.ObjectList;
 using game.Player;
 using game.ResourceManager;
 

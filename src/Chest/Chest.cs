@@ -8,7 +8,6 @@ using game.ResourceManager;
 using game.Map;
 using game.protocol;
 using game.Pool;
-using game.Scenes;
 
 namespace game.Chest
 {

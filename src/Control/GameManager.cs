@@ -5,7 +5,6 @@ using game.Player;
 using UnityEngine.SceneManagement;
 using UnityEngine;
 using Google.ProtocolBuffers;
-using game.Network;
 
 namespace game.Control
 {
@@ -114,6 +113,7 @@ namespace game.Control
         {
             // The Loading window receives MapId plus one, so server map 0 is passed as 1.
             int mapId = info.MapId + 1;
+            Messenger.Broadcast(OperateNotify.EnterBattle);
             SceneManager.LoadScene("Scenes/Loading");
             // Closes Login here because scene loading does not remove UIManager windows on its
             // own.

@@ -1,10 +1,7 @@
 using UnityEngine;
 using game.ResourceManager;
-using game.Skill;
 using game.Map;
-using game.Monster;
 using game.Player;
-using game.Actor;
 using game.Notification;
 using game.protocol;
 namespace game.Item

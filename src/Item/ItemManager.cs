@@ -5,9 +5,7 @@ using System.Collections.Generic;
 using game.Notification;
 using game.protocol;
 
-using game.Skill;
 using game.Player;
-using game.Timer;
 
 
 namespace game.Item

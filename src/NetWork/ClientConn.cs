@@ -99,6 +99,34 @@ namespace game.NetWork
             }
         }
 
+        public bool SendMsg<TMessage, TBuilder>(MsgOut msg_id, TBuilder builder)
+            where TMessage : IMessage<TMessage, TBuilder>
+            where TBuilder : IBuilder<TMessage, TBuilder>
+        {
+            // In guide mode GuideConn answers the battle requests; the rest reach the server.
+            if(_usingGuide && _guide_conn != null)
+            {
+                switch(msg_id)
+                {
+                case MsgOut.C2S_DropBoom:
+                case MsgOut.C2S_EnterSceneReq:
+                case MsgOut.C2S_MoveReq:
+                case MsgOut.C2S_UseSkill:
+                case MsgOut.C2S_ReqInfo:
+                    return _guide_conn.SendMsg<TMessage, TBuilder>(msg_id, builder);
+                }
+            }
+            byte[] data = builder.Build().ToByteArray();
+            switch(_connMode)
+            {
+            case ConnMode.WebSocket:
+                return _ws_conn != null && _ws_conn.SendMsg(msg_id, data);
+            case ConnMode.Socket:
+                return _skt_conn != null && _skt_conn.SendMsg(msg_id, data);
+            }
+            return false;
+        }
+
         public void EnableGuide(bool b, int step = 0)
         {
             _usingGuide = b;
@@ -121,6 +149,8 @@ namespace game.NetWork
         /// </summary>
         public static string ADDRESS = "172.18.160.95";
         public static int PORT = 9870;
+        // Where FlashWnd fetches the client config (Config/Data ip, port) from.
+        public static string CONFIG_URL = "https://config.example/client.xml";
     }
 
     /// <summary>

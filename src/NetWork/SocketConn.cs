@@ -174,7 +174,7 @@ namespace game.NetWork
 
         private void _startRecv()
         {
-            _sock.BeginReceive(_recvBuffer, 0, MAX_PACKET_BUFFER_SIZE, SocketFlags.Partial, _onRecvOnePacket, null);
+            _sock.BeginReceive(_recvBuffer, 0, MAX_PACKET_BUFFER_SIZE, SocketFlags.None, _onRecvOnePacket, null);
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using game.Coin;
 using game.Item;
 using game.Chest;
 using game.Task;
-using game.Skill;
 using game.Control;
 
 namespace game.ResourceManager

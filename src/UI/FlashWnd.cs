@@ -119,7 +119,7 @@ namespace game.UI
 
             // A missing or empty Config/Data node leaves CNetParam's address and port as they
             // were.
-            WWW www = new WWW("https://config.example/client.xml");
+            WWW www = new WWW(CNetParam.CONFIG_URL);
             while (!www.isDone)
             {
                 Debug.Log("Getting GetXML");

@@ -191,19 +191,22 @@ namespace game.UI
 		
 		private void onOffBGM(bool offGBM)
 		{
-			SoundManager.Instance.StopOrOpenBgm(false);
+			SoundManager.Instance.StopOrOpenBgm(true);
+			Notification.Messenger.Broadcast<bool>(Notification.OperateNotify.BGMEnableChanged, false);
 		}
 		
 		private void onOnBGM(bool offGBM)
 		{
 			// Music is reopened first, then the click sound plays.
-			SoundManager.Instance.StopOrOpenBgm(true);
+			SoundManager.Instance.StopOrOpenBgm(false);
+			Notification.Messenger.Broadcast<bool>(Notification.OperateNotify.BGMEnableChanged, true);
 			SoundManager.Instance.PlaySound(3001);
 		}
 		
 		private void onOffSound(bool offsound)
 		{
-			SoundManager.Instance.StopOrOpenSound(false);
+			SoundManager.Instance.StopOrOpenSound(true);
+			Notification.Messenger.Broadcast<bool>(Notification.OperateNotify.SoundEnableChanged, false);
 		}
 		
 		/// <summary>
@@ -212,7 +215,8 @@ namespace game.UI
 		private void onOnSound(bool offsound)
 		{
 			SoundManager.Instance.PlaySound(3001);
-			SoundManager.Instance.StopOrOpenSound(true);
+			SoundManager.Instance.StopOrOpenSound(false);
+			Notification.Messenger.Broadcast<bool>(Notification.OperateNotify.SoundEnableChanged, true);
 		}
 		
 		private void onRockerPolicyChange(int type)

@@ -31,23 +31,6 @@ namespace game.protocol {
     LOBBY = 2,
   }
 
-  public enum ReqInfoType {
-    PLAYER_INFO = 1,
-    BOOM_INFO = 2,
-    CHEST_INFO = 3,
-    COIN_INFO = 4,
-    BATTLE_INFO = 10,
-  }
-
-  /// <summary>
-  /// Values start at 1, so zero is not a direction.
-  /// </summary>
-  public enum PlayerDirection {
-    East = 1,
-    South = 2,
-    West = 3,
-    North = 4,
-  }
   
 }
 

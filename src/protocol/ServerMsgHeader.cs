@@ -67,10 +67,4 @@ namespace game.protocol
         PLAYER = 1,
         WELL = 2,
     }
-
-    public enum ChatChannel
-    {
-        System = 1,
-        Private = 2,
-    }
 }

@@ -2,8 +2,6 @@ using UnityEngine;
 using game.protocol;
 using game.Notification;
 using game.Player;
-using game.Skill;
-using game.EffectMgr;
 
 
 namespace game.NetHandlers.Handlers

@@ -2,7 +2,6 @@ using UnityEngine;
 using game.protocol;
 using game.Notification;
 using game.Player;
-using game.Skill;
 #region S2C_SceneInfo
 namespace game.NetHandlers.Handlers
 {

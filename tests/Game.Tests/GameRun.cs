@@ -1,0 +1,70 @@
+using System;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// One game for the whole test run, started as the start example starts it, against the game
+    /// server stand-in in this process; each test takes it on from where the last one left it.
+    /// </summary>
+    public static class GameRun
+    {
+        static GameServer.Server _server;
+
+        public static GameServer.Server Server
+        {
+            get { Boot(); return _server; }
+        }
+
+        public static void Boot()
+        {
+            if (_server != null)
+            {
+                return;
+            }
+            Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", System.IO.Path.GetTempFileName());
+            _server = new GameServer.Server(20000 + Environment.ProcessId % 20000);
+            _server.Start();
+            StartExample.Boot(_server.ConfigUrl);
+            Assert.True(Until(() => Shown("LoginCanvas")), "the Login window did not open");
+        }
+
+        /// <summary>
+        /// Runs frames until the condition holds, giving the socket and server threads time.
+        /// </summary>
+        public static bool Until(Func<bool> condition, int frames = 3000)
+        {
+            for (int i = 0; i < frames; i++)
+            {
+                if (condition())
+                {
+                    return true;
+                }
+                StartExample.Frame();
+                Thread.Sleep(1);
+            }
+            return condition();
+        }
+
+        public static void Frames(int count)
+        {
+            Until(() => false, count);
+        }
+
+        public static bool Shown(string name)
+        {
+            return GameObject.Find(name) != null;
+        }
+
+        public static string Input(string line)
+        {
+            string result = PlayerLoop.Input(line);
+            Frames(2);
+            return result;
+        }
+    }
+}
