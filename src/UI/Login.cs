@@ -184,10 +184,7 @@ namespace game.UI
 
 			GuideDataMgr gm = (GuideDataMgr)rm.getDataManager(ResourceType.Guide);
 			// Guide segments are the guide ids / 1000; an unfinished tutorial plays its next one.
-			if(info.GuideIndex < gm.maxGuideIndex)
-			{
-				ScriptMgr.GetInstance().FindComponent<ClientConn>().EnableGuide(true, info.GuideIndex);
-			}
+			ScriptMgr.GetInstance().FindComponent<ClientConn>().EnableGuide(info.GuideIndex < gm.maxGuideIndex, info.GuideIndex);
 		}
 
 		private void _onS2C_Error (S2C_Error info)

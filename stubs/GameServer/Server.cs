@@ -70,6 +70,7 @@ namespace GameServer
             "score            S2C_ScoreList\n" +
             "end              S2C_BattleEnd with statistics\n" +
             "error <code>     S2C_Error (1-3 show on Login)\n" +
+            "guide <index>    the guide index the client's (or a new player's) next S2C_LoginRes carries\n" +
             "help             this list";
 
         private readonly object _lock = new object();
@@ -81,6 +82,7 @@ namespace GameServer
         private readonly Dictionary<string, Profile> _profiles = new Dictionary<string, Profile>();
         private readonly List<Session> _sessions = new List<Session>();
         private Session _current;
+        private int _newGuideIndex;
         private int _nextProfile;
 
         public Server(int port)
@@ -347,6 +349,7 @@ namespace GameServer
             {
                 _nextProfile++;
                 p = new Profile();
+                p.GuideIndex = _newGuideIndex;
                 p.SessionId = sid.Length > 0 ? sid : "session" + _nextProfile;
                 p.RoleId = "role" + _nextProfile;
                 _profiles[p.SessionId] = p;
@@ -586,9 +589,19 @@ namespace GameServer
             lock (_lock)
             {
                 Session s = _current;
+                if (cmd == "guide" && s == null)
+                {
+                    _newGuideIndex = int.Parse(w[1]);
+                    return "a new player's S2C_LoginRes guideIndex " + _newGuideIndex;
+                }
                 if (s == null || s.Closed)
                 {
                     return "no client logged in";
+                }
+                if (cmd == "guide")
+                {
+                    s.Profile.GuideIndex = int.Parse(w[1]);
+                    return "next S2C_LoginRes guideIndex " + s.Profile.GuideIndex;
                 }
                 if (!s.InBattle && cmd != "error")
                 {

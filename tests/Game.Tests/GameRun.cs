@@ -29,6 +29,8 @@ namespace Game.Tests
             Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", System.IO.Path.GetTempFileName());
             _server = new GameServer.Server(20000 + Environment.ProcessId % 20000);
             _server.Start();
+            // A player who has done the tutorial; the tutorial's tests set 0 and log in again.
+            _server.Command("guide 1");
             StartExample.Boot(_server.ConfigUrl);
             Assert.True(Until(() => Shown("LoginCanvas")), "the Login window did not open");
         }
@@ -48,6 +50,37 @@ namespace Game.Tests
                 Thread.Sleep(1);
             }
             return condition();
+        }
+
+        /// <summary>
+        /// Leaves the battle as Death's quit and the settlement's skip do, and waits for the login
+        /// answer.
+        /// </summary>
+        public static void BackToLogin()
+        {
+            Boot();
+            if (!Shown("LoginCanvas"))
+            {
+                game.Notification.Messenger.Broadcast(game.Notification.OperateNotify.BackToLogin);
+            }
+            Assert.True(Until(() => Shown("LoginCanvas") && !Shown("MainUICanvas")), "the Login window did not come back");
+            Frames(100);
+        }
+
+        /// <summary>
+        /// Enters a battle from the Login window, as the login button does, and waits for the world.
+        /// </summary>
+        public static void EnterBattle()
+        {
+            Boot();
+            if (Shown("MainUICanvas"))
+            {
+                return;
+            }
+            BackToLogin();
+            Assert.Equal("click LoginButton", Input("click LoginButton"));
+            Assert.True(Until(() => Shown("MajorHp(Clone)")), "the battle did not open");
+            Frames(100);
         }
 
         public static void Frames(int count)
