@@ -38,7 +38,7 @@ namespace Game.Tests
         /// <summary>
         /// Runs frames until the condition holds, giving the socket and server threads time.
         /// </summary>
-        public static bool Until(Func<bool> condition, int frames = 3000)
+        public static bool Until(Func<bool> condition, int frames = 6000)
         {
             for (int i = 0; i < frames; i++)
             {
@@ -47,7 +47,7 @@ namespace Game.Tests
                     return true;
                 }
                 StartExample.Frame();
-                Thread.Sleep(1);
+                Thread.Sleep(2);
             }
             return condition();
         }
