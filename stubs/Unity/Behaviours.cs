@@ -703,6 +703,11 @@ namespace UnityEngine
                 {
                     Activate((MonoBehaviour)c);
                 }
+                else if (c is Animator)
+                {
+                    // An Animator restarts at its entry clip whenever its object becomes active.
+                    Animator.Fire(c, ((Animator)c).m_events, "Idle");
+                }
             }
             foreach (Transform child in Snapshot(go.m_transform.m_children))
             {
