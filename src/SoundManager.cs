@@ -32,6 +32,10 @@ public class SoundManager : MonoBehaviour
                 GameObject gameObj = new GameObject("SoundManager");
                 DontDestroyOnLoad(gameObj);
                 _soundManager = gameObj.AddComponent<SoundManager>();
+                // Starts with the saved music and sound choices.
+                game.Control.GameOption option = ScriptMgr.GetInstance().FindComponent<game.Control.GameOption>();
+                _soundManager.BisStopBGM = option.BGMEnabled;
+                _soundManager.BisStopsound = option.SoundEnabled;
             }
             return _soundManager;
         }

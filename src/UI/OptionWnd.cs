@@ -76,6 +76,9 @@ namespace game.UI
 				m_ModPicture[0].gameObject.SetActive(false);
 				m_ModPicture[1].gameObject.SetActive(false);
 			}
+			// The off pictures follow the saved music and sound choices.
+			m_BGMPicture.gameObject.SetActive(!option.BGMEnabled);
+			m_SoundPicture.gameObject.SetActive(!option.SoundEnabled);
 			
 			// When the death panel shows, this popup closes itself through the back handler.
 			Notification.Messenger.AddListener<bool>(Notification.OperateNotify.DeathPanleActive, onDeathPanleActive);
