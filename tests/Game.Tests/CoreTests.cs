@@ -54,19 +54,17 @@ namespace Game.Tests
         [Fact]
         public void RequestIsAnsweredThroughSocketAndHandler()
         {
-            GameRun.Boot();
+            GameRun.BackToLogin();
             S2C_Goods goods = null;
             Callback<S2C_Goods> listener = g => goods = g;
             Messenger.AddListener<S2C_Goods>(PackageNotify.S2C_Goods, listener);
             ClientConn conn = ScriptMgr.GetInstance().FindComponent<ClientConn>();
             Assert.True(conn.SendMsg<C2S_SelectSkin, C2S_SelectSkin.Builder>(MsgOut.C2S_SelectSkin,
-                C2S_SelectSkin.CreateBuilder().SetBodyForm(2).SetSkinId(1)));
+                C2S_SelectSkin.CreateBuilder().SetBodyForm(1).SetSkinId(1)));
             Assert.True(GameRun.Until(() => goods != null));
             Messenger.RemoveListener<S2C_Goods>(PackageNotify.S2C_Goods, listener);
-            Assert.Equal(2, goods.BodyForm);
-            conn.SendMsg<C2S_SelectSkin, C2S_SelectSkin.Builder>(MsgOut.C2S_SelectSkin,
-                C2S_SelectSkin.CreateBuilder().SetBodyForm(1).SetSkinId(1));
-            GameRun.Frames(50);
+            Assert.Equal(1, goods.BodyForm);
+            Assert.Equal(1, goods.SkinId);
         }
     }
 }

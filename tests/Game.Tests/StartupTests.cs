@@ -8,7 +8,7 @@ namespace Game.Tests
         [Fact]
         public void StartShowsLoginWithNicknameAndRankBadge()
         {
-            GameRun.Boot();
+            GameRun.BackToLogin();
             Assert.True(GameRun.Until(() => PlayerLoop.Screen().Contains("SegmentText \"")));
             string screen = PlayerLoop.Screen();
             Assert.Contains("LoginCanvas", screen);
