@@ -72,7 +72,7 @@ public static class StartExample
         });
         reader.IsBackground = true;
         reader.Start();
-        Console.WriteLine("Type: screen | click <name> | down/up/exit <name> | type <name> <text> | server <command> | quit");
+        Console.WriteLine("Type: screen | click <name> | down/up/exit <name> | type <name> <text> | pause | server <command> | quit");
 
         while (true)
         {

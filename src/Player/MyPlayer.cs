@@ -441,6 +441,9 @@ namespace game.Player
                 SoundManager.Instance.PlaySound(4009);
             }
             base.onDeath(src_seq);
+            // The bar goes at death: a scene change within the second destroys this object before
+            // StoreSelf runs.
+            StoreHpbar();
 
             // All movement state is reset and input locked, so nothing moves during the one-second
             // delay before pooling.

@@ -337,6 +337,9 @@ namespace game.Player
         public override void onDeath(int src_seq)
         {
             base.onDeath(src_seq);
+            // The bar goes at death: a scene change within the second destroys this object before
+            // StoreSelf runs.
+            StoreHpbar();
 
             // Movement stops and the queue is cleared so nothing moves during the delay before
             // pooling.

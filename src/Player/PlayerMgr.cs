@@ -365,14 +365,14 @@ namespace game.Player
             {
                 return;
             }
-            // Rank is the list position, starting at 0; an unknown seq stops the loop, so later
-            // entries keep their old rank.
+            // Rank is the list position, starting at 0; an unknown seq (e.g. a dead player) is
+            // skipped.
             for(int i=0; i<info.PlayerScoresList.Count; i++)
             {
                 BasePlayer player = GetPlayerBySeq(info.PlayerScoresList[i].Seq);
                 if(null == player)
                 {
-                    return;
+                    continue;
                 }
                 player.setRank(i);
             }

@@ -626,11 +626,11 @@ namespace game.UI
 			{
 				// stun
 				_skill_enabled = false;
-				// While stunned the cooldown mask is hidden, and it is shown again when the stun
-				// ends, even if no cooldown is running.
-				if (m_skillMask.gameObject.activeInHierarchy)
+				// While stunned the skill mask is shown; it goes when the stun ends unless a
+				// cooldown is running.
+				if (!m_skillMask.gameObject.activeInHierarchy)
 				{
-					m_skillMask.gameObject.SetActive(false);
+					m_skillMask.gameObject.SetActive(true);
 				}
 			}
 
@@ -662,9 +662,9 @@ namespace game.UI
 			{
 				// stun
 				_skill_enabled = true;
-				if (!m_skillMask.gameObject.activeInHierarchy)
+				if (m_skillMask.gameObject.activeInHierarchy && _skill_time <= 0)
 				{
-					m_skillMask.gameObject.SetActive(true);
+					m_skillMask.gameObject.SetActive(false);
 				}
 			}
 

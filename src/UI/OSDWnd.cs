@@ -78,6 +78,8 @@ namespace game.UI
 			{
 				m_damageArray[i].gameObject.SetActive(false);
 			}
+			// Each battle's score starts from zero.
+			_scorePrev = 0;
 			
 			Notification.Messenger.AddListener<protocol.S2C_DamageResult>(Notification.PackageNotify.S2C_DamageResult, _onS2C_DamageResult);
 			Notification.Messenger.AddListener<protocol.S2C_PlayerAchieve>(Notification.PackageNotify.S2C_PlayerAchieve, _onS2C_PlayerAchieve);
@@ -305,7 +307,7 @@ namespace game.UI
 				m_scoreMessageText.gameObject.SetActive(true);
 			}
 			// Shows the gain since the last call, e.g. 150 after 100 shows 50. _scorePrev starts
-			// at 0, so the first call shows the full score.
+			// at 0 in each battle, so the first call shows the full score.
 			m_scoreMessageText.text = string.Format(languageMgr.getString("ScoreUpMsg"), score-_scorePrev);
 			_scorePrev = score;
 		}

@@ -58,7 +58,7 @@ namespace GameServer
         private const string Help =
             "damage [hp]      S2C_PlayerDamage (default 10) + S2C_PlayerInfoUpdate hp\n" +
             "death            S2C_PlayerDeath of the player, killed by the other player\n" +
-            "result [kill]    S2C_DamageResult on the other player\n" +
+            "result [kill]    S2C_DamageResult on the other player + S2C_PlayerInfoUpdate score (kill: combo, level)\n" +
             "buff <id>        S2C_AddBuff (BasicBuffTable id)\n" +
             "delbuff <id>     S2C_DelBuff of that buff\n" +
             "teleport         S2C_PlayerTeleport along up to 3 passable cells\n" +
@@ -544,7 +544,7 @@ namespace GameServer
                 .SetName(enemy ? EnemyName : s.Profile.Nick).SetPos(enemy ? Pos(s.EnemyX, s.EnemyY) : Pos(s.X, s.Y))
                 .SetBodyForm(bodyForm).SetSkinId(enemy ? 1 : s.Profile.SkinId)
                 .SetBoomType(bomb != null ? int.Parse(bomb.GetAttribute("Id")) : 1)
-                .SetHp(enemy ? MaxHp : s.Hp).SetMaxHp(MaxHp).SetExp(0).SetLevel(Level)
+                .SetHp(enemy ? MaxHp : s.Hp).SetMaxHp(MaxHp).SetExp(0).SetLevel(enemy ? Level : Level + s.Kills)
                 .SetScore(enemy ? 0 : s.Score).SetCoinValue(enemy ? 0 : s.CoinValue).SetAttack(10)
                 .SetDirection(PlayerDirection.South).Build();
         }
@@ -643,8 +643,12 @@ namespace GameServer
                     bool killed = w.Length > 1 && w[1] == "kill";
                     s.Kills += killed ? 1 : 0;
                     s.Hits += killed ? 0 : 1;
+                    s.Score += 10;
                     Send(s, MsgIn.S2C_DamageResult, S2C_DamageResult.CreateBuilder().SetSeq(EnemySeq).SetTargetlevel(Level).SetScore(10).SetKilled(killed).Build().ToByteArray());
-                    return shown + "S2C_DamageResult target seq " + EnemySeq + " score 10 killed " + killed;
+                    tagPlayerInfoUpdate.Builder gain = tagPlayerInfoUpdate.CreateBuilder().SetScore(s.Score);
+                    SendUpdate(s, killed ? gain.SetContinuousKill(s.Kills).SetLevel(Level + s.Kills) : gain);
+                    return shown + "S2C_DamageResult target seq " + EnemySeq + " score 10 killed " + killed + ", S2C_PlayerInfoUpdate score " + s.Score
+                        + (killed ? " combo " + s.Kills + " level " + (Level + s.Kills) : "");
                 case "buff":
                     int buffSeq = ++s.NextBuff;
                     s.Buffs[buffSeq] = id;

@@ -274,7 +274,7 @@ namespace UnityEngine
             return condition();
         }
 
-        // One typed line: click/down/up/exit <name>, type <name> <text>, screen.
+        // One typed line: click/down/up/exit <name>, type <name> <text>, screen, pause (the application goes to the background and back).
         public static string Input(string line)
         {
             line = (line ?? "").Trim();
@@ -287,6 +287,19 @@ namespace UnityEngine
                 {
                 case "screen":
                     return Screen();
+                case "pause":
+                    foreach (bool paused in new bool[] { true, false })
+                    {
+                        foreach (MonoBehaviour mb in Engine.CollectBehaviours())
+                        {
+                            MethodInfo mi = Engine.FindMethod(mb.GetType(), "OnApplicationPause", 1);
+                            if (mi != null && Engine.Ready(mb))
+                            {
+                                mi.Invoke(mb, new object[] { paused });
+                            }
+                        }
+                    }
+                    return "paused and resumed";
                 case "click":
                 case "down":
                 case "up":
@@ -311,7 +324,7 @@ namespace UnityEngine
                         return "typed into " + name;
                     }
                 default:
-                    return "unknown command '" + cmd + "'; commands: click <name>, down <name>, up <name>, exit <name>, type <name> <text>, screen";
+                    return "unknown command '" + cmd + "'; commands: click <name>, down <name>, up <name>, exit <name>, type <name> <text>, screen, pause";
                 }
             }
             catch (Exception e)
