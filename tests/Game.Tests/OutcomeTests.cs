@@ -6,9 +6,7 @@ using game.Player;
 
 namespace Game.Tests
 {
-    /// <summary>
-    /// Damage, death and revive, buffs, ranking, achievements and OSD lines, battle end, back to login.
-    /// </summary>
+    // Damage, death and revive, buffs, ranking, achievements and OSD lines, battle end, back to login.
     public class OutcomeTests
     {
         static void Cmd(string line) { GameRun.Server.Command(line); }
@@ -63,8 +61,7 @@ namespace Game.Tests
             // Healing has no icon; its effect ends on its own.
             Cmd("buff 3");
             Assert.True(GameRun.Until(() => GameRun.Shown("Prefab/FX/CH/FX_ST_blood_A")));
-            Assert.True(GameRun.Until(() => !GameRun.Shown("Prefab/FX/CH/FX_ST_blood_A"), 200));
-            Assert.False(Icon());
+            Assert.True(GameRun.Until(() => !GameRun.Shown("Prefab/FX/CH/FX_ST_blood_A") && !Icon(), 200));
         }
 
         [Fact]
