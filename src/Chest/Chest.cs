@@ -185,7 +185,7 @@ namespace game.Chest
 			this.ClearAnimatior ();
 			this.ClearMapCell ();
 			this.ClearEffectMap ();
-
+			HpUIManager.Instance._setHpBarIntoPool (this.hpBar.gameObject);
 
 			game.Pool.ArticlePool.Instance.Store (this.gameObject);
 			SoundManager.Instance.PlaySound(3025);

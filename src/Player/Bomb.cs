@@ -162,6 +162,8 @@ namespace game.Player
         public void PresentToScene()
         {
             gameObject.SetActive(true);
+            // A pooled bomb may have been hidden by a bush; _checkBombBush hides it again if needed.
+            show(true);
             _model.position = vecPosition;
         }
 

@@ -66,6 +66,7 @@ namespace GameServer
             "enemymove <dir>  S2C_Move of the second player one cell (e/s/w/n)\n" +
             "disappear        S2C_PlayerDisappear of the second player\n" +
             "chest [hp]       S2C_ChestInfosUpdate of the first chest (default half its hp; 0 destroys)\n" +
+            "coins <n>        S2C_PlayerInfoUpdate coinValue (below a bomb's cost the client refuses to drop)\n" +
             "achieve <id>     S2C_PlayerAchieve (Achieve id)\n" +
             "score            S2C_ScoreList\n" +
             "end              S2C_BattleEnd with statistics\n" +
@@ -626,7 +627,7 @@ namespace GameServer
         private string Run(Session s, string cmd, string[] w)
         {
             string shown = cmd == "death" || cmd == "result" ? EnsureEnemy(s) : "";
-            int id = cmd == "buff" || cmd == "delbuff" || cmd == "achieve" || cmd == "error" ? int.Parse(w[1]) : 0;
+            int id = cmd == "buff" || cmd == "delbuff" || cmd == "achieve" || cmd == "error" || cmd == "coins" ? int.Parse(w[1]) : 0;
             switch (cmd)
             {
                 case "damage":
@@ -686,6 +687,10 @@ namespace GameServer
                     tagChestInfoUpdate update = tagChestInfoUpdate.CreateBuilder().SetId(chest.Id).SetHp(chest.Hp).Build();
                     Send(s, MsgIn.S2C_ChestInfosUpdate, S2C_ChestInfosUpdate.CreateBuilder().AddChests(update).Build().ToByteArray());
                     return "S2C_ChestInfosUpdate chest " + chest.Id + " at (" + chest.X + "," + chest.Y + ") hp " + chest.Hp;
+                case "coins":
+                    s.CoinValue = id;
+                    SendUpdate(s, tagPlayerInfoUpdate.CreateBuilder().SetCoinValue(s.CoinValue));
+                    return "S2C_PlayerInfoUpdate coinValue " + s.CoinValue;
                 case "achieve":
                     Send(s, MsgIn.S2C_PlayerAchieve, S2C_PlayerAchieve.CreateBuilder().SetSeq(PlayerSeq).SetArchieveId(id).Build().ToByteArray());
                     return "S2C_PlayerAchieve seq " + PlayerSeq + " id " + id;
