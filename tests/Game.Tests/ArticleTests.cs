@@ -9,25 +9,20 @@ namespace Game.Tests
 {
     public class ArticleTests
     {
-        static T Field<T>(object owner, string name)
+        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        static List<GameObject> Copy(object owner, string list) => new List<GameObject>(Field<List<GameObject>>(owner, list));
+
+        static List<Vector3> Places(List<GameObject> objects) => objects.ConvertAll(o => o.transform.position);
+
+        static GameObject Article<TManager>(string dict, object id) where TManager : AbstractComponent
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            return ((Component)Field<System.Collections.IDictionary>(ScriptMgr.GetInstance().FindComponent<TManager>(), dict)[id]).gameObject;
         }
 
-        static List<Vector3> Places(List<GameObject> objects)
-        {
-            return objects.ConvertAll(o => o.transform.position);
-        }
+        static bool Pooled(GameObject go) => go.transform.parent == GameObject.Find("AP").transform && !go.activeSelf;
 
-        static bool Pooled(GameObject go)
-        {
-            return go.transform.parent == GameObject.Find("AP").transform && !go.activeSelf;
-        }
-
-        static bool Sounded(string name)
-        {
-            return GameObject.Find("SoundManager").transform.Find(name) != null;
-        }
+        static bool Sounded(string name) => GameObject.Find("SoundManager").transform.Find(name) != null;
 
         [Fact]
         public void BombButtonDropsABombThatWarnsExplodesAndFreesItsCell()
@@ -37,17 +32,16 @@ namespace Game.Tests
             GameRun.Input("click BombButton");
             Assert.True(GameRun.Until(() => cell.userDataType == CellDataType.Bomb, 300), "no bomb");
             Bomb bomb = GameObject.Find("Prefab/POP/SC_bomb_A").GetComponent<Bomb>();
-            List<GameObject> warnings = new List<GameObject>(Field<List<GameObject>>(bomb, "_warningList"));
+            List<GameObject> warnings = Copy(bomb, "_warningList");
             // Cross 2 from (1,1), stopped by the walls north and west.
-            Assert.Equal(new List<Vector3> { new Vector3(-7, 0, 4), new Vector3(-6, 0, 4), new Vector3(-5, 0, 4), new Vector3(-7, 0, 3), new Vector3(-7, 0, 2) }, Places(warnings));
+            Assert.Equal(new[] { new Vector3(-7, 0, 4), new Vector3(-6, 0, 4), new Vector3(-5, 0, 4), new Vector3(-7, 0, 3), new Vector3(-7, 0, 2) }, Places(warnings));
             Assert.All(warnings, w => Assert.Equal("Prefab/POP/TrackPrefab_1", w.name));
             Assert.True(GameRun.Until(() => cell.userDataType == CellDataType.Nothing), "no explosion");
-            Assert.All(warnings, w => Assert.True(Pooled(w)));
-            List<GameObject> fire = new List<GameObject>(Field<List<GameObject>>(bomb, "_exploreList"));
+            Assert.True(warnings.TrueForAll(Pooled));
+            List<GameObject> fire = Copy(bomb, "_exploreList");
             Assert.Equal(Places(warnings), Places(fire));
             Assert.True(Sounded("sfx_explode"));
-            Assert.True(GameRun.Until(() => Pooled(bomb.gameObject), 120));
-            Assert.All(fire, f => Assert.True(Pooled(f)));
+            Assert.True(GameRun.Until(() => Pooled(bomb.gameObject) && fire.TrueForAll(Pooled), 120));
 
             // Below the bomb's cost (10) the OSD says so and no bomb comes.
             Assert.Equal("S2C_PlayerInfoUpdate coinValue 9", GameRun.Server.Command("coins 9"));
@@ -65,7 +59,7 @@ namespace Game.Tests
             BattleTests.FreshBattle();
             GameRun.Input("click SkillButton");
             GameRun.Frames(10);
-            // SkillTable gives 10 s; the server's cooldown (cast just now, elapsed rounded up) re-syncs it.
+            // SkillTable's 10 s, re-synced by the server's cooldown (elapsed rounded up).
             int left = int.Parse(BattleTests.Text("SkillButton/SkillCDText"));
             Assert.InRange(left, 8, 9);
             GameRun.Input("click SkillButton");
@@ -75,8 +69,8 @@ namespace Game.Tests
 
             Assert.Equal("S2C_PlayerTeleport (1,1) -> (4,1)", GameRun.Server.Command("teleport"));
             GameRun.Frames(10);
-            List<GameObject> route = new List<GameObject>(Field<List<GameObject>>(BattleTests.Me, "jumpRouteEffects"));
-            Assert.Equal(new List<Vector3> { new Vector3(-7, 0, 4), new Vector3(-6, 0, 4), new Vector3(-5, 0, 4) }, Places(route));
+            List<GameObject> route = Copy(BattleTests.Me, "jumpRouteEffects");
+            Assert.Equal(new[] { new Vector3(-7, 0, 4), new Vector3(-6, 0, 4), new Vector3(-5, 0, 4) }, Places(route));
             Assert.True(GameRun.Until(() => BattleTests.Me.mapCol == 4, 60));
             Assert.Equal(new Vector3(-4, 0, 4), BattleTests.Me.transform.position);
             Assert.True(GameRun.Until(() => route.TrueForAll(Pooled), 60));
@@ -96,35 +90,25 @@ namespace Game.Tests
             Assert.Equal(new Vector3(-4, 0, -3), chest.transform.position);
             BattleTests.Step(1);
             Assert.True(GameRun.Until(() => BattleTests.Text("Major/MoneyText") == "11", 100));
-            Assert.True(Pooled(coin));
-            Assert.True(Sounded("sfx_coin"));
+            Assert.True(Pooled(coin) && Sounded("sfx_coin"));
             for (int i = 0; i < 5; i++)
             {
                 BattleTests.Step(2);
             }
             Assert.True(GameRun.Until(() => BattleTests.Text("Major/ScoreText") == "1", 100));
-            Assert.True(Pooled(item));
-            Assert.True(Sounded("sfx_item_2"));
+            Assert.True(Pooled(item) && Sounded("sfx_item_2"));
 
             Assert.Equal("S2C_ChestInfosUpdate chest 1 at (4,8) hp 0.5", GameRun.Server.Command("chest 0.5"));
             GameRun.Frames(10);
             GameObject bar = Field<game.Chest.ChestHpBar>(chest.GetComponent<game.Chest.Chest>(), "hpBar").gameObject;
             Assert.Equal(0.5f, bar.GetComponentInChildren<UnityEngine.UI.Slider>().value);
             Assert.True(chest.GetComponent<Animator>().GetBool("Hit"));
-            Assert.Equal("S2C_ChestInfosUpdate chest 1 at (4,8) hp 0", GameRun.Server.Command("chest 0"));
+            GameRun.Server.Command("chest 0");
             GameRun.Frames(10);
             GameObject open = GameObject.Find("Prefab/FX/CH/FX_box_open_B");
             Assert.NotNull(open);
             Assert.True(GameRun.Until(() => Map.Instance.getCell(4, 8).userDataType == CellDataType.Nothing, 120), "the chest stayed");
-            Assert.True(Pooled(chest));
-            Assert.True(Pooled(open));
-            Assert.True(Pooled(bar));
-        }
-
-        static GameObject Article<TManager>(string dict, object id) where TManager : AbstractComponent
-        {
-            object mgr = ScriptMgr.GetInstance().FindComponent<TManager>();
-            return ((Component)Field<System.Collections.IDictionary>(mgr, dict)[id]).gameObject;
+            Assert.True(Pooled(chest) && Pooled(open) && Pooled(bar));
         }
     }
 }

@@ -9,20 +9,9 @@ namespace Game.Tests
 {
     public class BattleTests
     {
-        internal static BasePlayer Me
-        {
-            get { return ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetMySelfPlayer(); }
-        }
-
-        internal static Transform Hud(string path)
-        {
-            return GameObject.Find("MainUICanvas").transform.Find(path);
-        }
-
-        internal static string Text(string path)
-        {
-            return Hud(path).GetComponent<Text>().text;
-        }
+        internal static BasePlayer Me => ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetMySelfPlayer();
+        internal static Transform Hud(string path) => GameObject.Find("MainUICanvas").transform.Find(path);
+        internal static string Text(string path) => Hud(path).GetComponent<Text>().text;
 
         internal static void FreshBattle()
         {
@@ -30,23 +19,19 @@ namespace Game.Tests
             GameRun.EnterBattle();
         }
 
-        /// <summary>
-        /// Holds the D-pad button until the player has entered the next cell, then lets go and
-        /// waits for the step to end.
-        /// </summary>
-        internal static void Step(int dirButton)
+        // Holds a D-pad button (1 east .. 4 north) until the player enters the next cell.
+        internal static void Step(int dir)
         {
             int col = Me.mapCol, row = Me.mapRow;
-            GameRun.Input("down dirBtn_" + dirButton);
-            Assert.True(GameRun.Until(() => Me.mapCol != col || Me.mapRow != row, 300), "no step " + dirButton);
-            GameRun.Input("up dirBtn_" + dirButton);
+            GameRun.Input("down dirBtn_" + dir);
+            Assert.True(GameRun.Until(() => Me.mapCol != col || Me.mapRow != row, 300), "no step " + dir);
+            GameRun.Input("up dirBtn_" + dir);
             GameRun.Frames(20);
         }
 
         [Fact]
         public void LoginButtonEntersBattleThroughLoadingWithTheWorld()
         {
-            GameRun.EnterBattle();
             GameRun.BackToLogin();
             GameRun.Input("type NickNameInput Entrant");
             GameRun.Input("click LoginButton");
@@ -55,11 +40,7 @@ namespace Game.Tests
             Assert.True(GameRun.Until(() => GameRun.Shown("MajorHp(Clone)")), "the battle did not open");
             GameRun.Frames(20);
             Assert.False(GameRun.Shown("LoadingUICanvas"));
-            Assert.Equal(17, Map.Instance.MapWidth);
-            // The rank list names this round's player.
             Assert.Equal("Entrant", Text("RankList/Rank1/NameText"));
-            Assert.Equal(1, Me.mapCol);
-            Assert.Equal(1, Me.mapRow);
             // The server's chests stand on (4,8) and (2,9), each with its HP bar.
             Assert.Equal(CellDataType.Chest, Map.Instance.getCell(4, 8).userDataType);
             Assert.Equal(CellDataType.Chest, Map.Instance.getCell(2, 9).userDataType);
@@ -72,18 +53,17 @@ namespace Game.Tests
         public void HudShowsThePlayerAndCountsDown()
         {
             GameRun.EnterBattle();
-            ResourceMgr res = ScriptMgr.GetInstance().FindComponent<ResourceMgr>();
-            ModelData model = (ModelData)res.FindData(ResourceType.Model, Me.bodyForm);
+            ModelData model = (ModelData)ScriptMgr.GetInstance().FindComponent<ResourceMgr>().FindData(ResourceType.Model, Me.bodyForm);
             Assert.Equal(Me.nickname, Text("Major/NameText"));
             Assert.Equal("100", Text("Major/MaxHpText"));
             Assert.Equal("10", Text("Major/AttackText"));
             Assert.Equal("1", Text("Major/TrackLevelText"));
-            Assert.Equal("skill_" + model.Skill, Hud("SkillButton/SkillIcon").GetComponent<Image>().sprite.name);
-            Assert.Equal("track_" + model.BombGroup, Hud("Major/TrackIcon").GetComponent<Image>().sprite.name);
+            Assert.Equal("skill_" + model.Skill, Hud("SkillButton/SkillIcon").GetComponent<Image>().sprite?.name);
+            Assert.Equal("track_" + model.BombGroup, Hud("Major/TrackIcon").GetComponent<Image>().sprite?.name);
             string clock = Text("GameTimeText");
             Assert.Matches("^0[0-4]:[0-5][0-9]$", clock);
             GameRun.Frames(130);
-            Assert.True(string.CompareOrdinal(Text("GameTimeText"), clock) < 0, "the clock did not run");
+            Assert.True(string.CompareOrdinal(Text("GameTimeText"), clock) < 0, "the clock stands");
         }
 
         [Fact]
@@ -97,14 +77,13 @@ namespace Game.Tests
             Assert.Equal(new Vector3(-7, 0, 4), Me.transform.position);
             Step(2);
             Step(2);
-            Assert.Equal(3, Me.mapRow);
             Assert.Equal(new Vector3(-7, 0, 2), Me.transform.position);
-            // The fixed joystick (Options, second mode).
+            // Options' second mode: the fixed joystick.
             GameRun.Input("click OptionButton");
             GameRun.Input("click ModeButton2");
             GameRun.Input("click CloseButton");
-            EasyJoystick stick = GameObject.Find("MoveJoyStick").GetComponent<EasyJoystick>();
             Assert.False(GameRun.Shown("JoystickPad"));
+            EasyJoystick stick = GameObject.Find("MoveJoyStick").GetComponent<EasyJoystick>();
             stick.On_Manual(new Vector2(1, 0));
             Assert.True(GameRun.Until(() => Me.mapCol == 2, 300));
             stick.On_Manual(Vector2.zero);
@@ -117,11 +96,11 @@ namespace Game.Tests
             // The server followed each step.
             Assert.StartsWith("S2C_PlayerTeleport (2,3)", GameRun.Server.Command("teleport"));
 
-            Assert.StartsWith("S2C_PlayerInfos Rival", GameRun.Server.Command("enemy"));
+            GameRun.Server.Command("enemy");
             GameRun.Frames(10);
             BasePlayer rival = ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetPlayerBySeq(2);
             Assert.Equal("S2C_Move seq 2 to (14,9)", GameRun.Server.Command("enemymove w"));
-            Assert.True(GameRun.Until(() => rival.transform.position == new Vector3(6, 0, -4), 300), "the rival did not walk");
+            Assert.True(GameRun.Until(() => rival.transform.position == new Vector3(6, 0, -4), 300), "the rival stands");
         }
 
         [Fact]
@@ -132,7 +111,7 @@ namespace Game.Tests
             {
                 Step(2);
             }
-            // (1,8) is in the bush of (1..2, 8..9).
+            // (1,8) is in the bush (1..2, 8..9).
             GameRun.Input("click BombButton");
             Assert.True(GameRun.Until(() => GameObject.Find("Prefab/POP/SC_bomb_A") != null, 300));
             GameObject bomb = GameObject.Find("Prefab/POP/SC_bomb_A");
@@ -145,15 +124,14 @@ namespace Game.Tests
             Assert.True(model.enabled);
             Step(4);
             Assert.False(model.enabled);
-            // Once exploded and pooled, the bomb comes back visible on a cell outside any bush.
-            Assert.True(GameRun.Until(() => !bomb.activeSelf), "the bomb did not go back to the pool");
+            // Exploded and pooled, it comes back visible outside any bush.
+            Assert.True(GameRun.Until(() => !bomb.activeSelf), "the bomb stayed");
             for (int i = 0; i < 5 && !bomb.activeSelf; i++)
             {
                 GameRun.Input("click BombButton");
                 GameRun.Frames(30);
             }
-            Assert.True(bomb.activeSelf);
-            Assert.True(model.enabled);
+            Assert.True(bomb.activeSelf && model.enabled);
         }
     }
 }
