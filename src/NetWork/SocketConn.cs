@@ -87,7 +87,11 @@ namespace game.NetWork
             // idle until _onConnected marks it Connected.
             _connState = ConnState.Connectting;
             _socketAsyncEventArgs.RemoteEndPoint = _currenEndPoint;
-            _sock.ConnectAsync(_socketAsyncEventArgs);
+            // A connect that completes at once raises no Completed event.
+            if (!_sock.ConnectAsync(_socketAsyncEventArgs))
+            {
+                _onConnected(_sock, _socketAsyncEventArgs);
+            }
         }
 
         public void Disconnect()

@@ -34,6 +34,20 @@ namespace Game.Tests
             return Text("RoleNameText");
         }
 
+        /// <summary>
+        /// Types the line and waits for the server's S2C_Goods answer.
+        /// </summary>
+        static int Goods(string line)
+        {
+            int answers = 0;
+            game.Notification.Callback<game.protocol.S2C_Goods> count = g => answers++;
+            game.Notification.Messenger.AddListener(game.Notification.PackageNotify.S2C_Goods, count);
+            GameRun.Input(line);
+            GameRun.Until(() => answers > 0);
+            game.Notification.Messenger.RemoveListener(game.Notification.PackageNotify.S2C_Goods, count);
+            return answers;
+        }
+
         [Fact]
         public void LoginKeepsSessionAndShowsRankBadge()
         {
@@ -96,13 +110,12 @@ namespace Game.Tests
             Assert.Equal(1, GameObject.Find("ModelTarget").transform.childCount);
             Assert.Equal("click ConfirmButton", GameRun.Input("click ConfirmButton"));
             Assert.Equal("Green Panda", ReopenChoose());
-            GameRun.Input("click BackButton");
-            Assert.True(GameRun.Until(() => PlayerLoop.Screen().Contains("ChooseIcon [image role_3]")));
+            Assert.Equal(1, Goods("click BackButton"));
+            Assert.Contains("ChooseIcon [image role_3]", PlayerLoop.Screen());
             Assert.Equal(30001, ScriptMgr.GetInstance().FindComponent<GameManager>().RoleID);
             // Back to the first skin, which the other tests' battles expect.
-            GameRun.Input("click PrevButton");
-            GameRun.Input("click PrevButton");
-            Assert.True(GameRun.Until(() => ScriptMgr.GetInstance().FindComponent<GameManager>().RoleID == 10001));
+            Assert.Equal(2, Goods("click PrevButton") + Goods("click PrevButton"));
+            Assert.Equal(10001, ScriptMgr.GetInstance().FindComponent<GameManager>().RoleID);
         }
 
         [Fact]
