@@ -515,7 +515,7 @@ namespace game.Guide
 
                     playerInfoBuilder.SetSeq(myPlayerSeq);
                     playerInfoBuilder.SetId(playerMgr.MySelfId);
-                    playerInfoBuilder.SetName(rsc_mgr.FindData(ResourceType.Role, mo.id).Name);
+                    playerInfoBuilder.SetName(Name);
                 }
                 else if (mo.playerType == playerEnum.npc)
                 {
@@ -820,7 +820,7 @@ namespace game.Guide
                 int level = exp_mgr.GetLevelFromExp((int)player.Exp);
                 if (level > player.Level && player.Seq == 0)
                 {
-                    player.SetLevel(15);
+                    player.SetLevel(level);
                     player.SetHp(player.MaxHp);
                     player.SetMaxHp(player.MaxHp);
 
@@ -883,9 +883,7 @@ namespace game.Guide
             {
                 S2C_ItemLooted.Builder ilBuilder = S2C_ItemLooted.CreateBuilder();
                 ilBuilder.SetId(item.Id);
-                // The item's string id is parsed back into the seq field, so item ids must stay
-                // numeric, as seq.ToString() makes them.
-                ilBuilder.SetSeq(int.Parse(item.Id));
+                ilBuilder.SetSeq(player.Seq);
 
                 Messenger.Broadcast(PackageNotify.S2C_ItemLooted, ilBuilder.Build());
 
@@ -893,10 +891,10 @@ namespace game.Guide
                 AddBuff(player, itemData.UseFunParam);
 
                 guideItems.Remove(item);
-            }
 
-            if (player.Seq == 0)
-                itemLootNum++;
+                if (player.Seq == 0)
+                    itemLootNum++;
+            }
         }
 
         public void AddBuff(tagPlayerInfo.Builder player, int buffType)

@@ -131,12 +131,17 @@ namespace game.NetWork
         {
             _usingGuide = b;
             _guide_step = step;
-            // The guide connection is built once; later calls only update the flag and step, and a
-            // new step does not reach it.
+            // The guide connection is built once; later calls update the flag and step, and a new
+            // step does not reach it.
             if(b && _guide_conn == null)
             {
                 _guide_conn = new GuideConn();
                 _guide_conn.SetupManager(_guide_step);
+            }
+            else if(!b && _guide_conn != null)
+            {
+                // The tutorial is over; its window must not act on the real battle's messages.
+                game.UI.UIManager.Instance.CloseWindow("Guide");
             }
         }
     }

@@ -62,10 +62,6 @@ namespace game.Task {
 
         //力量胶囊拾取数目
         private int _itemLootNum;
-        /// <summary>
-        /// Unlike the other counters, a rise here never calls CheckCompleteCondition, so an item
-        /// pick task is only re-checked when another counter changes.
-        /// </summary>
         public int itemLootNum
         {
             get
@@ -77,6 +73,7 @@ namespace game.Task {
                 if (value > _itemLootNum && value != 0)
                 {
                     _itemLootNum = value;
+                    CheckCompleteCondition();
                 }
                 else
                 {
@@ -223,7 +220,7 @@ namespace game.Task {
                 if (_isGameEnd != value && value)
                 {
                     _isGameEnd = value;
-                    CheckStartCondition();
+                    CheckCompleteCondition();
                 }
                 else
                 {

@@ -155,9 +155,12 @@ namespace game.UI
             } else
             {
                 // The copy takes over the original's click handlers so pressing it does the real
-                // action, then advances the guide.
+                // action, then advances the guide; an unforced step moves on by itself.
                 curTarget.GetComponent<Button>().onClick = targetBtn.GetComponent<Button>().onClick;
-                curTarget.GetComponent<Button>().onClick.AddListener(onNextGuide);
+                if (guideMgr.isForce)
+                {
+                    curTarget.GetComponent<Button>().onClick.AddListener(onNextGuide);
+                }
             }
 
             
@@ -325,9 +328,11 @@ namespace game.UI
                 }
                 buff.buffType = data.BuffType;
                 guideMgr.buffs.Add(buff);
-                // Each buff starts a separate ticker, so several can run at once and each one
-                // decrements every buff.
-                StartCoroutine(WaitForDelBuffs());
+                // One ticker counts every buff down while the list is not empty.
+                if (guideMgr.buffs.Count == 1)
+                {
+                    StartCoroutine(WaitForDelBuffs());
+                }
             }            
         }
 
@@ -339,12 +344,11 @@ namespace game.UI
                 // Goes backward because DelBuff may remove the current entry.
                 for (int i = guideMgr.buffs.Count - 1; i >= 0; i--)
                 {
-                    // && binds tighter than ||, so any Immune buff stops this pass, whatever its
-                    // expire time.
+                    // Untimed protection buffs are skipped; the others still count down.
                     if (guideMgr.buffs[i].expireTime == -1 &&
-                        guideMgr.buffs[i].buffType == BuffType.Shield || guideMgr.buffs[i].buffType == BuffType.Immune)
+                        (guideMgr.buffs[i].buffType == BuffType.Shield || guideMgr.buffs[i].buffType == BuffType.Immune))
                     {
-                        break;
+                        continue;
                     }
                     guideMgr.buffs[i].expireTime -= 0.1f;
                     if (guideMgr.buffs[i].expireTime <= 0)

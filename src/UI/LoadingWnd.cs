@@ -183,6 +183,7 @@ namespace game.UI
             yield return new WaitForSeconds(2.0f);
             // The scene is activated before the Battle window opens and battle info is requested.
             _async_operation.allowSceneActivation = true;
+            yield return _async_operation;
 
 			_sendReqInfo();
         }

@@ -315,6 +315,7 @@ namespace game.UI
                 if (!_mapVisibleWindow[tmpName].IsSkipHideOther)
                 {
                     _mapVisibleWindow[tmpName].Hiding();
+                    _mapVisibleWindow.Remove(tmpName);
                 }
             }
 
@@ -326,9 +327,7 @@ namespace game.UI
                 }
             }
 
-            // Both collections are cleared, including windows that were skipped and left visible,
-            // so they are no longer tracked.
-            _mapVisibleWindow.Clear();
+            // Windows that were skipped stay visible and tracked, so they can still be closed.
             _stackVisibleWindow.Clear();
 
             _mapVisibleWindow.Add(wndName, wnd);
