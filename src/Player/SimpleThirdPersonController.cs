@@ -63,9 +63,8 @@ namespace game.Player
             _rockerSampling = 0;
             _lastRockerDirection = MoveDirection.None;
 
-            // Scene UI controls are looked up once; AssambleComponents may also run again later
-            // when a pooled object is reused.
-            _prepareComponents(); 
+            // AssambleComponents may also run again later when a pooled object is reused; it looks
+            // up the scene UI controls not found yet, which a hidden control was at the last try.
             AssambleComponents();
         }
 
@@ -79,10 +78,12 @@ namespace game.Player
             }
 
             Messenger.RemoveListener<int>(OperateNotify.RockerModeChanged, _applyPolicy);
+            Messenger.RemoveListener<bool>(OperateNotify.OptionPanleActive, _optionPanleActive);
         }
 
         public void AssambleComponents()
         {
+            _prepareComponents();
             if (Camera.main != null)
             {
                 m_mainCamera = Camera.main.transform;
