@@ -44,13 +44,13 @@ namespace Game.Tests
             Assert.True(GameRun.Until(() => Pooled(bomb.gameObject) && fire.TrueForAll(Pooled), 120));
 
             // Below the bomb's cost (10) the OSD says so and no bomb comes.
-            Assert.Equal("S2C_PlayerInfoUpdate coinValue 9", GameRun.Server.Command("coins 9"));
+            Assert.Equal("S2C_PlayerInfoUpdate coinValue 9", GameRun.Command("coins 9"));
             GameRun.Frames(10);
             GameRun.Input("click BombButton");
             GameRun.Frames(60);
             Assert.Contains("WarningText \"Not enough gold.\"", PlayerLoop.Screen());
             Assert.Equal(CellDataType.Nothing, cell.userDataType);
-            GameRun.Server.Command("coins 10");
+            GameRun.Command("coins 10");
         }
 
         [Fact]
@@ -67,7 +67,7 @@ namespace Game.Tests
             GameRun.Frames(60);
             Assert.Equal((left - 1).ToString(), BattleTests.Text("SkillButton/SkillCDText"));
 
-            Assert.Equal("S2C_PlayerTeleport (1,1) -> (4,1)", GameRun.Server.Command("teleport"));
+            Assert.Equal("S2C_PlayerTeleport (1,1) -> (4,1)", GameRun.Command("teleport"));
             GameRun.Frames(10);
             List<GameObject> route = Copy(BattleTests.Me, "jumpRouteEffects");
             Assert.Equal(new[] { new Vector3(-7, 0, 4), new Vector3(-6, 0, 4), new Vector3(-5, 0, 4) }, Places(route));
@@ -98,12 +98,12 @@ namespace Game.Tests
             Assert.True(GameRun.Until(() => BattleTests.Text("Major/ScoreText") == "1", 100));
             Assert.True(Pooled(item) && Sounded("sfx_item_2"));
 
-            Assert.Equal("S2C_ChestInfosUpdate chest 1 at (4,8) hp 0.5", GameRun.Server.Command("chest 0.5"));
+            Assert.Equal("S2C_ChestInfosUpdate chest 1 at (4,8) hp 0.5", GameRun.Command("chest 0.5"));
             GameRun.Frames(10);
             GameObject bar = Field<game.Chest.ChestHpBar>(chest.GetComponent<game.Chest.Chest>(), "hpBar").gameObject;
             Assert.Equal(0.5f, bar.GetComponentInChildren<UnityEngine.UI.Slider>().value);
             Assert.True(chest.GetComponent<Animator>().GetBool("Hit"));
-            GameRun.Server.Command("chest 0");
+            GameRun.Command("chest 0");
             GameRun.Frames(10);
             GameObject open = GameObject.Find("Prefab/FX/CH/FX_box_open_B");
             Assert.NotNull(open);

@@ -94,12 +94,12 @@ namespace Game.Tests
             Assert.True(GameRun.Shown("JoystickPad"));
             Assert.Equal(new Vector3(-6, 0, 2), Me.transform.position);
             // The server followed each step.
-            Assert.StartsWith("S2C_PlayerTeleport (2,3)", GameRun.Server.Command("teleport"));
+            Assert.StartsWith("S2C_PlayerTeleport (2,3)", GameRun.Command("teleport"));
 
-            GameRun.Server.Command("enemy");
+            GameRun.Command("enemy");
             GameRun.Frames(10);
             BasePlayer rival = ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetPlayerBySeq(2);
-            Assert.Equal("S2C_Move seq 2 to (14,9)", GameRun.Server.Command("enemymove w"));
+            Assert.Equal("S2C_Move seq 2 to (14,9)", GameRun.Command("enemymove w"));
             Assert.True(GameRun.Until(() => rival.transform.position == new Vector3(6, 0, -4), 300), "the rival stands");
         }
 

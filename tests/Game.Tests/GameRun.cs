@@ -99,5 +99,42 @@ namespace Game.Tests
             Frames(2);
             return result;
         }
+
+        /// <summary>
+        /// A line on the game server stand-in's console; waits until its messages are handled.
+        /// </summary>
+        public static string Command(string line)
+        {
+            string result = Server.Command(line);
+            Settle();
+            return result;
+        }
+
+        /// <summary>
+        /// Runs frames until the client has had nothing to send and nothing received that it has
+        /// not dispatched for some frames running.
+        /// </summary>
+        public static void Settle()
+        {
+            object socket = Field(ScriptMgr.GetInstance().FindComponent<game.NetWork.ClientConn>(), "_skt_conn");
+            for (int quiet = 0; quiet < 10; )
+            {
+                StartExample.Frame();
+                Thread.Sleep(2);
+                System.Net.Sockets.Socket s = (System.Net.Sockets.Socket)Field(socket, "_sock");
+                bool idle = s == null || s.Available == 0 && Queued(socket, "m_listRecvPackages") == 0 && Queued(socket, "m_listSendPackages") == 0;
+                quiet = idle ? quiet + 1 : 0;
+            }
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+        }
+
+        static int Queued(object socket, string queue)
+        {
+            return ((game.Utils.Container.ConcurrentQueue<game.NetWork.CNetPackage>)Field(socket, queue)).Count;
+        }
     }
 }

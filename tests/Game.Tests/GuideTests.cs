@@ -42,7 +42,7 @@ namespace Game.Tests
             Messenger.AddListener(PackageNotify.S2C_ItemLooted, onLoot);
             try
             {
-                GameRun.Server.Command("guide 0");
+                GameRun.Command("guide 0");
                 GameRun.BackToLogin();
                 Assert.True(GameRun.Shown("GuideUICanvas"));
                 GameRun.Input("type NickNameInput Tutee");
@@ -98,12 +98,12 @@ namespace Game.Tests
                 GameRun.Frames(100);
                 Click("LoginButton");
                 Assert.True(GameRun.Until(() => GameRun.Shown("MajorHp(Clone)")));
-                Assert.StartsWith("S2C_ScoreList", GameRun.Server.Command("score"));
+                Assert.StartsWith("S2C_ScoreList", GameRun.Command("score"));
             }
             finally
             {
                 Messenger.RemoveListener(PackageNotify.S2C_ItemLooted, onLoot);
-                GameRun.Server.Command("guide 1");
+                GameRun.Command("guide 1");
                 GameRun.BackToLogin();
             }
         }

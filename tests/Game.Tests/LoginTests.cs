@@ -28,8 +28,7 @@ namespace Game.Tests
             {
                 GameRun.Input("click ChooseButton");
             }
-            GameRun.Input("click BackButton");
-            GameRun.Frames(100);
+            Goods("click BackButton");
             GameRun.Input("click ChooseButton");
             return Text("RoleNameText");
         }
@@ -125,7 +124,7 @@ namespace Game.Tests
             string[] texts = { "Login failed.", "This nickname is not allowed.", "This nickname is too long." };
             for (int code = 1; code <= 3; code++)
             {
-                GameRun.Server.Command("error " + code);
+                GameRun.Command("error " + code);
                 Assert.True(GameRun.Until(() => PlayerLoop.Screen().Contains("MessageText \"" + texts[code - 1] + "\"")));
                 Assert.True(GameRun.Until(() => !GameRun.Shown("MessageWnd")));
             }

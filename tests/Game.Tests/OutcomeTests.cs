@@ -9,7 +9,7 @@ namespace Game.Tests
     // Damage, death and revive, buffs, ranking, achievements and OSD lines, battle end, back to login.
     public class OutcomeTests
     {
-        static void Cmd(string line) { GameRun.Server.Command(line); }
+        static void Cmd(string line) { GameRun.Command(line); }
         static bool Sees(params string[] texts) { return GameRun.Until(() => texts.All(PlayerLoop.Screen().Contains)); }
         static BasePlayer Me() { return ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetMySelfPlayer(); }
         static GameObject[] Bars(string name)
