@@ -61,7 +61,7 @@ namespace game.UI
 			// Starts at the first selection entry until an S2C_Goods reply moves it to the
 			// server's choice.
 			_choose_id = 1;
-			_choose_role_id = 0;
+			_choose_role_id = ((ChooseData)ScriptMgr.GetInstance ().FindComponent<ResourceMgr> ().FindData (ResourceType.Choose, _choose_id)).RoleID;
 			Button loginButton = m_loginButton.GetComponent<Button> ();
 			loginButton.onClick.AddListener (onLoginButtonClicked);
 			Button randNameButton = m_randNameButton.GetComponent<Button> ();
