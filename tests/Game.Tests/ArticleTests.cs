@@ -54,6 +54,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheThirdBodyFormsSkillRoars()
+        {
+            GameRun.BackToLogin();
+            // The third body form's skill is the roar.
+            GameRun.Input("click NextButton");
+            GameRun.Settle();
+            GameRun.Input("click NextButton");
+            GameRun.Settle();
+            GameRun.EnterBattle();
+            GameRun.Input("click SkillButton");
+            Assert.True(GameRun.Until(() => GameRun.Shown("Prefab/FX/CH/FX_ST_roar_A")), "no roar");
+            GameRun.BackToLogin();
+            GameRun.Input("click PrevButton");
+            GameRun.Settle();
+            GameRun.Input("click PrevButton");
+            GameRun.Settle();
+        }
+
+        [Fact]
         public void SkillButtonCoolsDownAndTeleportJumpsAlongTheRoute()
         {
             BattleTests.FreshBattle();
