@@ -33,11 +33,6 @@ namespace UnityEngine
                 }
             }
         }
-
-        public bool isActiveAndEnabled
-        {
-            get { return m_enabled && gameObject != null && gameObject.activeInHierarchy; }
-        }
     }
 
     public class MonoBehaviour : Behaviour
