@@ -108,13 +108,13 @@ namespace Game.Tests
             Assert.Equal(new Vector3(-6, 0, -1), item.transform.position);
             Assert.Equal(new Vector3(-4, 0, -3), chest.transform.position);
             BattleTests.Step(1);
-            Assert.True(GameRun.Until(() => BattleTests.Text("Major/MoneyText") == "11", 100));
+            Assert.True(GameRun.Until(() => BattleTests.Text("Major/MoneyText") == "11"));
             Assert.True(Pooled(coin) && Sounded("sfx_coin"));
             for (int i = 0; i < 5; i++)
             {
                 BattleTests.Step(2);
             }
-            Assert.True(GameRun.Until(() => BattleTests.Text("Major/ScoreText") == "1", 100));
+            Assert.True(GameRun.Until(() => BattleTests.Text("Major/ScoreText") == "1"));
             Assert.True(Pooled(item) && Sounded("sfx_item_2"));
 
             Assert.Equal("S2C_ChestInfosUpdate chest 1 at (4,8) hp 0.5", GameRun.Command("chest 0.5"));

@@ -65,6 +65,7 @@ namespace Game.Tests
             }
             Assert.True(Until(() => Shown("LoginCanvas") && !Shown("MainUICanvas")), "the Login window did not come back");
             Frames(100);
+            Settle();
         }
 
         /// <summary>
