@@ -30,7 +30,7 @@ namespace Game.Tests
             BattleTests.FreshBattle();
             Cell cell = Map.Instance.getCell(1, 1);
             GameRun.Input("click BombButton");
-            Assert.True(GameRun.Until(() => cell.userDataType == CellDataType.Bomb, 300), "no bomb");
+            Assert.True(GameRun.Until(() => cell.userDataType == CellDataType.Bomb), "no bomb");
             Bomb bomb = GameObject.Find("Prefab/POP/SC_bomb_A").GetComponent<Bomb>();
             List<GameObject> warnings = Copy(bomb, "_warningList");
             // Cross 2 from (1,1), stopped by the walls north and west.

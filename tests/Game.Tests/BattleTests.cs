@@ -113,7 +113,7 @@ namespace Game.Tests
             }
             // (1,8) is in the bush (1..2, 8..9).
             GameRun.Input("click BombButton");
-            Assert.True(GameRun.Until(() => GameObject.Find("Prefab/POP/SC_bomb_A") != null, 300));
+            Assert.True(GameRun.Until(() => GameObject.Find("Prefab/POP/SC_bomb_A") != null));
             GameObject bomb = GameObject.Find("Prefab/POP/SC_bomb_A");
             MeshRenderer model = bomb.GetComponentInChildren<MeshRenderer>();
             Assert.True(model.enabled);
