@@ -115,16 +115,17 @@ namespace game.NetWork
             _connState = ConnState.DisConnected;
         }
 
+        // This runs on a socket thread, perhaps while the main thread still registers components,
+        // so LanguageMgr is looked up only where a warning is shown.
         void _onConnected(object sender, SocketAsyncEventArgs e)
         {
-            LanguageMgr language_mgr = ScriptMgr.GetInstance().FindComponent<LanguageMgr>();
             switch (e.LastOperation)
             {
             case SocketAsyncOperation.Connect:
                 {
                     if (e.SocketError != SocketError.Success)
                     {
-                        Messenger.Broadcast<string>(OperateNotify.WarningMessage, language_mgr.getString("Unreachable"));
+                        Messenger.Broadcast<string>(OperateNotify.WarningMessage, ScriptMgr.GetInstance().FindComponent<LanguageMgr>().getString("Unreachable"));
                         Disconnect();
                     }
                     else
@@ -145,12 +146,12 @@ namespace game.NetWork
                 }
                 break;
             case SocketAsyncOperation.Disconnect:
-                Messenger.Broadcast<string>(OperateNotify.WarningMessage, language_mgr.getString("Disconnected"));
+                Messenger.Broadcast<string>(OperateNotify.WarningMessage, ScriptMgr.GetInstance().FindComponent<LanguageMgr>().getString("Disconnected"));
                 Disconnect();
                 break;
 
             default:
-                Messenger.Broadcast<string>(OperateNotify.WarningMessage, language_mgr.getString("Unreachable"));
+                Messenger.Broadcast<string>(OperateNotify.WarningMessage, ScriptMgr.GetInstance().FindComponent<LanguageMgr>().getString("Unreachable"));
                 Disconnect();
                 break;
             }

@@ -5,7 +5,9 @@ namespace game.Notification
 {
     /// <summary>
     /// Event bus keyed by the PackageNotify/OperateNotify names. A broadcast reaches the listeners
-    /// of its name at once, on the caller's thread; with no listener it does nothing.
+    /// of its name at once, on the caller's thread; with no listener it does nothing. The table is
+    /// locked, as the socket thread broadcasts while the main thread may add listeners; listeners
+    /// are called outside the lock.
     /// </summary>
     public static class Messenger
     {
@@ -23,25 +25,28 @@ namespace game.Notification
 
         public static void RemoveListener<T>(string eventType, Callback<T> handler)
         {
-            Delegate d;
-            if (eventTable.TryGetValue(eventType, out d))
+            lock (eventTable)
             {
-                d = Delegate.Remove(d, handler);
-                if (d == null)
+                Delegate d;
+                if (eventTable.TryGetValue(eventType, out d))
                 {
-                    eventTable.Remove(eventType);
-                }
-                else
-                {
-                    eventTable[eventType] = d;
+                    d = Delegate.Remove(d, handler);
+                    if (d == null)
+                    {
+                        eventTable.Remove(eventType);
+                    }
+                    else
+                    {
+                        eventTable[eventType] = d;
+                    }
                 }
             }
         }
 
         public static void Broadcast(string eventType)
         {
-            Delegate d;
-            if (eventTable.TryGetValue(eventType, out d))
+            Delegate d = _get(eventType);
+            if (d != null)
             {
                 ((Callback)d)();
             }
@@ -49,8 +54,8 @@ namespace game.Notification
 
         public static void Broadcast<T>(string eventType, T arg1)
         {
-            Delegate d;
-            if (eventTable.TryGetValue(eventType, out d))
+            Delegate d = _get(eventType);
+            if (d != null)
             {
                 ((Callback<T>)d)(arg1);
             }
@@ -58,14 +63,30 @@ namespace game.Notification
 
         public static void Cleanup()
         {
-            eventTable.Clear();
+            lock (eventTable)
+            {
+                eventTable.Clear();
+            }
+        }
+
+        private static Delegate _get(string eventType)
+        {
+            lock (eventTable)
+            {
+                Delegate d;
+                eventTable.TryGetValue(eventType, out d);
+                return d;
+            }
         }
 
         private static void _add(string eventType, Delegate handler)
         {
-            Delegate d;
-            eventTable.TryGetValue(eventType, out d);
-            eventTable[eventType] = Delegate.Combine(d, handler);
+            lock (eventTable)
+            {
+                Delegate d;
+                eventTable.TryGetValue(eventType, out d);
+                eventTable[eventType] = Delegate.Combine(d, handler);
+            }
         }
     }
 }
