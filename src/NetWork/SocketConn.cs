@@ -115,8 +115,8 @@ namespace game.NetWork
             _connState = ConnState.DisConnected;
         }
 
-        // This runs on a socket thread, perhaps while the main thread still registers components,
-        // so LanguageMgr is looked up only where a warning is shown.
+        // This mostly runs on a socket thread, perhaps while the main thread still registers
+        // components, so LanguageMgr is looked up only where a warning is shown.
         void _onConnected(object sender, SocketAsyncEventArgs e)
         {
             switch (e.LastOperation)

@@ -27,8 +27,19 @@ namespace Game.Tests
                 return;
             }
             Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", System.IO.Path.GetTempFileName());
-            _server = new GameServer.Server(20000 + Environment.ProcessId % 20000);
-            _server.Start();
+            // Test runs side by side take the next pair of ports when one is held.
+            for (int port = 20000 + Environment.ProcessId % 6000 * 2; _server == null; port += 2)
+            {
+                GameServer.Server server = new GameServer.Server(port);
+                try
+                {
+                    server.Start();
+                    _server = server;
+                }
+                catch (Exception e) when (e is System.Net.Sockets.SocketException || e is System.Net.HttpListenerException)
+                {
+                }
+            }
             // A player who has done the tutorial; the tutorial's tests set 0 and log in again.
             _server.Command("guide 1");
             StartExample.Boot(_server.ConfigUrl);
@@ -61,6 +72,8 @@ namespace Game.Tests
             Boot();
             if (!Shown("LoginCanvas"))
             {
+                // Answers still on their way are handled in the battle they belong to.
+                Settle();
                 game.Notification.Messenger.Broadcast(game.Notification.OperateNotify.BackToLogin);
             }
             Assert.True(Until(() => Shown("LoginCanvas") && !Shown("MainUICanvas")), "the Login window did not come back");

@@ -24,8 +24,10 @@ namespace Game.Tests
         public void DamageHitsMovesTheHpBarAndOsdShowsHitAndDefeat()
         {
             GameRun.EnterBattle();
-            Cmd("damage 20");
-            Assert.True(GameRun.Until(() => Me().hp == 80 && Me().GetComponent<Animator>().GetBool("getHit")
+            // The hit pose lasts half a second, so it is looked for from the command on.
+            GameRun.Server.Command("damage 20");
+            Assert.True(GameRun.Until(() => Me().GetComponent<Animator>().GetBool("getHit")));
+            Assert.True(GameRun.Until(() => Me().hp == 80
                 && Bars("MajorHp(Clone)")[0].transform.Find("HpSlider").GetComponent<Slider>().value == 0.8f));
             Cmd("result");
             Assert.True(Sees("KillMessageText \"Hit \"", ">Hit Rival<"));
