@@ -26,6 +26,10 @@ namespace Game.Tests
             {
                 return;
             }
+            // The game runs on the test's thread, which is a pool thread; the socket callbacks get
+            // threads at once instead of waiting for the pool to grow.
+            ThreadPool.GetMinThreads(out int workers, out int io);
+            ThreadPool.SetMinThreads(Math.Max(workers, 16), io);
             Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", System.IO.Path.GetTempFileName());
             // Test runs side by side take the next pair of ports when one is held.
             for (int port = 20000 + Environment.ProcessId % 6000 * 2; _server == null; port += 2)
