@@ -163,7 +163,8 @@ namespace game.NetWork
 
         public void FixedUpdate()
         {
-            if (_sock != null && _sock.Connected == false)
+            // A connect still pending is not a lost connection.
+            if (_sock != null && _connState == ConnState.Connected && _sock.Connected == false)
             {
                 Debug.Log("Checking : disconnected");
                 LanguageMgr language_mgr = ScriptMgr.GetInstance().FindComponent<LanguageMgr>();

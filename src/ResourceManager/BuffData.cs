@@ -23,10 +23,9 @@ namespace game.ResourceManager
             // The integer is cast straight to BuffType, so a value outside the enum is kept
             // without error.
             BuffType = (BuffType)int.Parse(dataNode.Attributes["BuffType"].Value);
-            // float.Parse follows the current culture, so the decimal separator depends on the
-            // device locale.
-            Duration = float.Parse(dataNode.Attributes["BuffTime"].Value);
-            Param_1 = float.Parse(dataNode.Attributes["Param_1"].Value);
+            // The table writes decimals with a dot, whatever the device locale.
+            Duration = float.Parse(dataNode.Attributes["BuffTime"].Value, System.Globalization.CultureInfo.InvariantCulture);
+            Param_1 = float.Parse(dataNode.Attributes["Param_1"].Value, System.Globalization.CultureInfo.InvariantCulture);
         }   // override method
     }
 }

@@ -1,8 +1,14 @@
 using System;
+using System.Globalization;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Xml;
 using Google.ProtocolBuffers;
 using game.NetWork;
 using game.Notification;
 using game.protocol;
+using game.ResourceManager;
 using Xunit;
 
 namespace Game.Tests
@@ -52,6 +58,27 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void BuffDecimalsReadTheSameUnderACommaDecimalLocale()
+        {
+            XmlDocument table = new XmlDocument();
+            table.LoadXml("<Data Id=\"4\" Name=\"Speed\" BuffType=\"4\" BuffTime=\"1.5\" Param_1=\"0.5\"/>");
+            BuffData buff = new BuffData();
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+                buff.parseXml(table.DocumentElement);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+            Assert.Equal(1.5f, buff.Duration);
+            Assert.Equal(0.5f, buff.Param_1);
+        }
+
+        [Fact]
         public void RequestIsAnsweredThroughSocketAndHandler()
         {
             GameRun.BackToLogin();
@@ -65,6 +92,38 @@ namespace Game.Tests
             Messenger.RemoveListener<S2C_Goods>(PackageNotify.S2C_Goods, listener);
             Assert.Equal(1, goods.BodyForm);
             Assert.Equal(1, goods.SkinId);
+        }
+
+        [Fact]
+        public void ConnectStillPendingAtATickIsWaitedFor()
+        {
+            GameRun.Boot();
+            // A server whose accept queue is full answers the connect only after a second.
+            TcpListener busy = new TcpListener(IPAddress.Loopback, 0);
+            busy.Start(0);
+            TcpClient queued = new TcpClient();
+            queued.Connect((IPEndPoint)busy.LocalEndpoint);
+            string address = CNetParam.ADDRESS;
+            int port = CNetParam.PORT;
+            CNetParam.ADDRESS = "127.0.0.1";
+            CNetParam.PORT = ((IPEndPoint)busy.LocalEndpoint).Port;
+            // The Messenger has no way to remove a plain listener; this one only sets the flag.
+            bool connected = false;
+            Messenger.AddListener(OperateNotify.NetConnected, () => connected = true);
+            SocketConn conn = new SocketConn();
+            conn.Connect();
+            CNetParam.ADDRESS = address;
+            CNetParam.PORT = port;
+            for (int i = 0; i < 20; i++)
+            {
+                conn.FixedUpdate();
+                Thread.Sleep(5);
+            }
+            busy.AcceptTcpClient().Close();
+            Assert.True(GameRun.Until(() => { conn.FixedUpdate(); return connected; }));
+            conn.Disconnect();
+            queued.Close();
+            busy.Stop();
         }
     }
 }
