@@ -115,7 +115,6 @@ public class SoundManager : MonoBehaviour
         SoundData soundData = (SoundData)mgr.FindData(ResourceType.Sound, id);
         string audioSourceName = string.Format("Sounds/" + soundData.Name);
         GameObject sound = Resources.Load<GameObject>(audioSourceName);
-        audioObjHero = Instantiate(sound);
         if (sound)
         {
             PlaySound(id);
@@ -155,9 +154,14 @@ public class SoundManager : MonoBehaviour
             {
                 return;
             }
-            // Only one track fades out at a time; one still fading is destroyed at once.
+            // Only one track fades out at a time; one still fading is destroyed at once, and the
+            // next fade-out starts from the full volume.
             if (null != m_musicToDestroy)
+            {
                 Destroy(m_musicToDestroy.gameObject);
+                Resources.UnloadAsset(m_musicToDestroy.clip);
+            }
+            m_volumeWeight1 = 0;
             m_musicToDestroyVolume = m_musicVolume;
             m_musicToDestroy = m_music;
             m_music = null;
@@ -196,7 +200,8 @@ public class SoundManager : MonoBehaviour
     /// </summary>
     public void StopOrOpenBgm(bool bioclose)
     {
-        m_music.mute = bioclose;
+        if (null != m_music)
+            m_music.mute = bioclose;
         if (bioclose)
             BisStopBGM = false;
         else

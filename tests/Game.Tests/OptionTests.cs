@@ -58,6 +58,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void MusicTogglesBeforeAnyTrackHasPlayed()
+        {
+            GameRun.EnterBattle();
+            // A sound manager started afresh has no track until the next one is asked for.
+            Object.Destroy(SoundManager.Instance.gameObject);
+            int bgm = PlayerPrefs.GetInt("BGM", 1);
+            GameRun.Input("click OptionButton");
+            GameRun.Input("click MusicButton");
+            Assert.Equal(1 - bgm, PlayerPrefs.GetInt("BGM", 1));
+            GameRun.Input("click MusicButton");
+            GameRun.Input("click CloseButton");
+            Assert.Equal(bgm, PlayerPrefs.GetInt("BGM", 1));
+            GameRun.BackToLogin();
+            Assert.True(Audio("bgm_login(Clone)").isPlaying);
+        }
+
+        [Fact]
         public void MusicAndEffectsPlayByTableIds()
         {
             GameRun.EnterBattle();
@@ -67,6 +84,10 @@ namespace Game.Tests
             Assert.True(Audio("bgm_login(Clone)").isPlaying);
             GameRun.Input("click RandNameButton");
             Assert.NotNull(Audio("ui_random_name"));
+            // A hero sound plays on the cached source and leaves no copy of its prefab.
+            SoundManager.Instance.PlayHeroSound(3001);
+            Assert.NotNull(Audio("ui_click"));
+            Assert.Null(GameObject.Find("ui_click(Clone)"));
         }
 
         [Fact]
