@@ -43,7 +43,11 @@ public class CameraMgr : AbstractComponent
     public void MainCameraFollowPlayer(Player player)
     {
         GameObject mainCamera = GetMainCamera();
-        Vector3 playerPos =  mainCamera.transform.position;
-        mainCamera.transform.Translate(playerPos);
+        if (mainCamera == null)
+        {
+            return;
+        }
+        Vector3 playerPos =  player.transform.position;
+        mainCamera.transform.position = playerPos;
     }
 }

@@ -5,6 +5,7 @@ using System.Collections;
 
 public class Effect : MonoBehaviour {
     Transform parent = null;
+    Transform owner = null;
     EffectType type;
     bool isRotate = false;
 	void Start () {
@@ -34,6 +35,7 @@ public class Effect : MonoBehaviour {
     public void Setup(Transform _parent, EffectType _type, float endTime)
     {
         parent     = _parent;
+        owner      = _parent;
         type       = _type;
         isRotate   = false;
         checkEndTime();
@@ -42,6 +44,7 @@ public class Effect : MonoBehaviour {
     public void SetupRotateParent(Transform _parent, EffectType _type, float endTime)
     {
         parent   = _parent;
+        owner    = _parent;
         type     = _type;
         isRotate = true;
         checkEndTime();
@@ -54,6 +57,7 @@ public class Effect : MonoBehaviour {
     public void SetupNoParent(Transform transform, Vector3 pos,EffectType _type, float endTime)
     {
         parent               = null;
+        owner                = transform;
         type                 = _type;
         this.transform.position = pos;
         this.transform.rotation = transform.rotation;
@@ -88,17 +92,17 @@ public class Effect : MonoBehaviour {
         {
             case EffectType.kPlayer:
                 {
-                    if (parent.GetComponent<BasePlayer>() != null)
+                    if (owner.GetComponent<BasePlayer>() != null)
                     {
-                        parent.GetComponent<BasePlayer>().RemoveEffect(this.name);
+                        owner.GetComponent<BasePlayer>().RemoveEffect(this.name);
                     }
                 }
                 break;
             case EffectType.kChest:
                 {
-                    if (parent.GetComponent<Chest>() != null)
+                    if (owner.GetComponent<Chest>() != null)
                     {
-                        parent.GetComponent<Chest>().RemoveEffect(this.name);
+                        owner.GetComponent<Chest>().RemoveEffect(this.name);
                     }
                 }
                 break;

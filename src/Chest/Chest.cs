@@ -68,8 +68,7 @@ namespace game.Chest
 
 
 
-			// The bar reference is dropped so each reuse takes a fresh bar from the pool.
-			this.hpBar = null;
+			// A live chest keeps its bar; a reused one takes a fresh bar from the pool.
 			this.CreateHpBar(pos);
 			this.ClearEffectMap();
 
@@ -186,6 +185,7 @@ namespace game.Chest
 			this.ClearMapCell ();
 			this.ClearEffectMap ();
 			HpUIManager.Instance._setHpBarIntoPool (this.hpBar.gameObject);
+			this.hpBar = null;
 
 			game.Pool.ArticlePool.Instance.Store (this.gameObject);
 			SoundManager.Instance.PlaySound(3025);

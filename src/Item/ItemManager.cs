@@ -117,24 +117,26 @@ namespace game.Item
         {
             PlayerMgr playerMgr = ScriptMgr.GetInstance().FindComponent<PlayerMgr>();
             BasePlayer p = playerMgr.GetPlayerBySeq(itemInfo.Seq);
-            if (p != null && p.id == playerMgr.MySelfId)
+            // The sound goes by the item's type; Id only names this item on the map.
+            Item looted = _getItem(itemInfo.Id);
+            if (p != null && p.id == playerMgr.MySelfId && looted != null)
             {
-                if (itemInfo.Id == "1")
+                if (looted.data_id == 1)
                 {
                     //播放声音
                     SoundManager.Instance.PlaySound(3018);
                 }
-                else if (itemInfo.Id == "2")
+                else if (looted.data_id == 2)
                 {
                     //播放声音
                     SoundManager.Instance.PlaySound(3021);
                 }
-                else if (itemInfo.Id == "3")
+                else if (looted.data_id == 3)
                 {
                     //播放声音
                     SoundManager.Instance.PlaySound(3019);
                 }
-                else if (itemInfo.Id == "4")
+                else if (looted.data_id == 4)
                 {
                     //播放声音
                     SoundManager.Instance.PlaySound(3020);

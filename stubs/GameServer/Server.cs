@@ -423,7 +423,7 @@ namespace GameServer
             for (int i = 0; i < items; i++)
             {
                 Thing t = Place(free, 1 + (k++ * step) % cells, i + 1, itemTypes[i]);
-                // Item ids "1".."4" pick the loot sound (ItemManager._onS2C_ItemLooted).
+                // Item ids "1".."4"; the loot sound goes by the type (ItemManager._onS2C_ItemLooted).
                 t.Key = (i + 1).ToString();
                 s.Items.Add(t);
             }
