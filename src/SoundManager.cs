@@ -115,6 +115,9 @@ public class SoundManager : MonoBehaviour
         SoundData soundData = (SoundData)mgr.FindData(ResourceType.Sound, id);
         string audioSourceName = string.Format("Sounds/" + soundData.Name);
         GameObject sound = Resources.Load<GameObject>(audioSourceName);
+        // One copy is kept for hero sounds instead of a new one each call.
+        if (audioObjHero == null)
+            audioObjHero = Instantiate(sound);
         if (sound)
         {
             PlaySound(id);

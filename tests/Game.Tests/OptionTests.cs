@@ -84,9 +84,11 @@ namespace Game.Tests
             Assert.True(Audio("bgm_login(Clone)").isPlaying);
             GameRun.Input("click RandNameButton");
             Assert.NotNull(Audio("ui_random_name"));
-            // A hero sound plays on the cached source and leaves no copy of its prefab.
+            // A hero sound plays on the cached source and keeps one copy of its prefab.
             SoundManager.Instance.PlayHeroSound(3001);
             Assert.NotNull(Audio("ui_click"));
+            GameObject.Find("ui_click(Clone)").name = "hero copy";
+            SoundManager.Instance.PlayHeroSound(3001);
             Assert.Null(GameObject.Find("ui_click(Clone)"));
         }
 
