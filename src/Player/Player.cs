@@ -146,8 +146,8 @@ namespace game.Player
             }
             else    // 继续移动.	
             {
-                // The step is applied in local space, unlike the world-space check above.
-                transform.Translate(vecMove, Space.Self);
+                // The step is applied in world space, as the check above measures it.
+                transform.Translate(vecMove, Space.World);
             }
         }
 

@@ -99,8 +99,10 @@ namespace Game.Tests
             GameRun.Command("enemy");
             GameRun.Frames(10);
             BasePlayer rival = ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetPlayerBySeq(2);
-            Assert.Equal("S2C_Move seq 2 to (14,9)", GameRun.Command("enemymove w"));
-            Assert.True(GameRun.Until(() => rival.transform.position == new Vector3(6, 0, -4), 300), "the rival stands");
+            // It walks along its row, turned west, to the next cell.
+            Assert.Equal("S2C_Move seq 2 to (14,9)", GameRun.Server.Command("enemymove w"));
+            Assert.True(GameRun.Until(() => rival.transform.position.z != -4 || rival.transform.position == new Vector3(6, 0, -4), 300), "the rival stands");
+            Assert.Equal(new Vector3(6, 0, -4), rival.transform.position);
         }
 
         [Fact]
