@@ -714,6 +714,7 @@ namespace game.Guide
 
         public override void Destroy()
         {
+            Messenger.RemoveListener<string>(OperateNotify.GuideUISkip, on_guide_skip);
         }
         public override void Update() { }
         public override void FixedUpdate() { }
@@ -945,7 +946,7 @@ namespace game.Guide
             tagPlayerInfo.Builder player = guidePlayers.Find(rsh => rsh.Seq == PlayerSeq);
 
             //玩家所处的位置是否已经存在炸弹
-            if (guideBombs.Find(rsh => rsh.bombInfo.Pos.X == player.Pos.X && rsh.bombInfo.Pos.Y == player.Pos.Y) != null)
+            if (player != null && guideBombs.Find(rsh => rsh.bombInfo.Pos.X == player.Pos.X && rsh.bombInfo.Pos.Y == player.Pos.Y) != null)
                 return;
 
             //零时修改的无敌
@@ -1255,21 +1256,25 @@ namespace game.Guide
                             IList<tagPlayerInfoUpdate> UpPlayers = up_builder.PlayersList;
 
                             tagPlayerInfo.Builder bomberPlayer = guidePlayers.Find(rsh => rsh.Seq == playerSeq);
-                            // Breaking a chest gives its bomber a flat 50 points.
-                            bomberPlayer.SetScore(bomberPlayer.Score + 50);
-                            tagPlayerInfoUpdate.Builder upPlayerBuilder = tagPlayerInfoUpdate.CreateBuilder();
-                            upPlayerBuilder.SetSeq(bomberPlayer.Seq);
-                            upPlayerBuilder.SetId(bomberPlayer.Id);
-                            upPlayerBuilder.SetScore(bomberPlayer.Score);
+                            // Breaking a chest gives its bomber a flat 50 points, if the bomber is
+                            // still alive.
+                            if (bomberPlayer != null)
+                            {
+                                bomberPlayer.SetScore(bomberPlayer.Score + 50);
+                                tagPlayerInfoUpdate.Builder upPlayerBuilder = tagPlayerInfoUpdate.CreateBuilder();
+                                upPlayerBuilder.SetSeq(bomberPlayer.Seq);
+                                upPlayerBuilder.SetId(bomberPlayer.Id);
+                                upPlayerBuilder.SetScore(bomberPlayer.Score);
 
-                            UpPlayers.Add(upPlayerBuilder.Build());
-                            Messenger.Broadcast(PackageNotify.S2C_PlayerInfoUpdate, up_builder.Build());
+                                UpPlayers.Add(upPlayerBuilder.Build());
+                                Messenger.Broadcast(PackageNotify.S2C_PlayerInfoUpdate, up_builder.Build());
+                            }
 
                             guideChests.Remove(guideChests[i]);
 
                             // Only chests broken by the local player count toward the explosion
                             // condition.
-                            if (bomberPlayer.Seq == 0)
+                            if (playerSeq == 0)
                             {
                                 chestExplodeNum++;
                             }
@@ -1576,7 +1581,7 @@ namespace game.Guide
                         myController.SetupGuideDirection(MoveDirection.North);
                         return;
                     }
-                    if (canWest)
+                    if (canEast)
                     {
                         myController.SetupGuideDirection(MoveDirection.East);
                         return;
@@ -2046,8 +2051,7 @@ namespace game.Guide
                         npc.Move(pos.Build());
                     }
                 }
-
-                if (npc.mapCol < col)
+                else if (npc.mapCol < col)
                 {
                     for (int i = npc.mapCol + 1; i <= col; i++)
                     {

@@ -298,7 +298,10 @@ namespace game.Player
                         if (bc.userDataType == CellDataType.Bomb)       // 炸弹
                         {
                             Bomb bomb = bm.getBomb(bc.userDataVal);
-                            bomb.show(true);
+                            if (null != bomb)
+                            {
+                                bomb.show(true);
+                            }
                         }
                     }
                 }

@@ -177,6 +177,10 @@ namespace game.Player
 
         void _optionPanleActive(bool BisActive)
         {
+            if (null == m_joyStyick)
+            {
+                return;
+            }
             if (_rockerPolicy == RockerPolicy.Fixed)
             {
                 m_joyStyick.gameObject.SetActive(BisActive);
