@@ -117,8 +117,8 @@ namespace game.UI
         {
             yield return new WaitForSeconds(3.5f);
 
-            // A missing or empty Config/Data node leaves CNetParam's address and port as they
-            // were.
+            // A failed download, a body that is not XML, or a missing or empty Config/Data node
+            // leaves CNetParam's address and port as they were.
             WWW www = new WWW(CNetParam.CONFIG_URL);
             while (!www.isDone)
             {
@@ -161,7 +161,14 @@ namespace game.UI
             // With no resolver set, the fetched XML cannot make the parser load external entities
             // or DTDs.
             doc.XmlResolver = null;
-            doc.LoadXml(www.text);
+            try
+            {
+                doc.LoadXml(www.text);
+            }
+            catch (XmlException)
+            {
+                return;
+            }
 
             XmlNode _node = doc.SelectSingleNode("Config/Data");
             if (null != _node)
