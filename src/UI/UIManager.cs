@@ -263,8 +263,15 @@ namespace game.UI
                 return;
             }
 
-            // Shown before freezing the previous top. Calling this again for a window already on
-            // the stack pushes it a second time.
+            // A window already on top stays as it is, so it neither freezes itself nor is pushed
+            // twice.
+            if (_stackVisibleWindow.Count > 0 && _stackVisibleWindow.Peek() == window)
+            {
+                return;
+            }
+
+            // Shown before freezing the previous top. Calling this again for a window lower on the
+            // stack pushes it a second time.
             window.Display(param);
 
             if (_stackVisibleWindow.Count > 0)
@@ -319,16 +326,25 @@ namespace game.UI
                 }
             }
 
+            Stack<BaseWindow> skippedWindows = new Stack<BaseWindow>();
             foreach (BaseWindow wndItem in _stackVisibleWindow)
             {
                 if (!wndItem.IsSkipHideOther)
                 {
                     wndItem.Hiding();
                 }
+                else
+                {
+                    skippedWindows.Push(wndItem);
+                }
             }
 
             // Windows that were skipped stay visible and tracked, so they can still be closed.
             _stackVisibleWindow.Clear();
+            while (skippedWindows.Count > 0)
+            {
+                _stackVisibleWindow.Push(skippedWindows.Pop());
+            }
 
             _mapVisibleWindow.Add(wndName, wnd);
             wnd.Display(param);

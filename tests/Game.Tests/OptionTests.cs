@@ -58,6 +58,17 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void OptionsPressedTwiceStayOpenAndClose()
+        {
+            GameRun.BackToLogin();
+            GameRun.Input("click OptionButton");
+            GameRun.Input("click OptionButton");
+            Assert.True(GameRun.Shown("OptionUICanvas"));
+            GameRun.Input("click CloseButton");
+            Assert.False(GameRun.Shown("OptionUICanvas"));
+        }
+
+        [Fact]
         public void MusicAndEffectsPlayByTableIds()
         {
             GameRun.EnterBattle();
