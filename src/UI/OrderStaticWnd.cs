@@ -320,6 +320,7 @@ namespace game.UI
                 if (postition <= 3)
                 {
                     myRanking.gameObject.SetActive(false);
+                    myRankingIcon.gameObject.SetActive(true);
                     Image im1 = myRankingIcon.GetComponent<Image>();
                     if (postition == 1)
                     {
@@ -337,7 +338,14 @@ namespace game.UI
                 else 
                 {
                     myRankingIcon.gameObject.SetActive(false);
+                    myRanking.gameObject.SetActive(true);
                 }
+            }
+            // Rows past this battle's players are hidden again, so a reused window lists no player
+            // of an earlier battle.
+            for (int i = data.Statistics.PlayerInfosList.Count; i < ObgRank.Length; i++)
+            {
+                ObgRank[i].SetActive(false);
             }
             LanguageMgr lang1 = ScriptMgr.GetInstance().FindComponent<game.Control.LanguageMgr>();
 

@@ -69,7 +69,7 @@ namespace GameServer
             "coins <n>        S2C_PlayerInfoUpdate coinValue (below a bomb's cost the client refuses to drop)\n" +
             "achieve <id>     S2C_PlayerAchieve (Achieve id)\n" +
             "score            S2C_ScoreList\n" +
-            "end              S2C_BattleEnd with statistics\n" +
+            "end [placing]    S2C_BattleEnd with statistics, the player at that placing (default 1)\n" +
             "error <code>     S2C_Error (1-3 show on Login)\n" +
             "guide <index>    the guide index the client's (or a new player's) next S2C_LoginRes carries\n" +
             "help             this list";
@@ -702,7 +702,7 @@ namespace GameServer
                     SendScore(s);
                     return "S2C_ScoreList score " + s.Score + (s.Enemy ? ", second player 0" : "");
                 case "end":
-                    return End(s);
+                    return End(s, (int)Arg(w, 1, 1));
                 case "error":
                     Send(s, MsgIn.S2C_Error, S2C_Error.CreateBuilder().SetCode(id).SetMsg("error " + id).Build().ToByteArray());
                     return "S2C_Error code " + id;
@@ -777,9 +777,14 @@ namespace GameServer
             return "S2C_Move seq " + EnemySeq + " to (" + x + "," + y + ")";
         }
 
-        private string End(Session s)
+        private string End(Session s, int placing)
         {
-            tagStatistics.Builder stats = tagStatistics.CreateBuilder().SetPostion(0);
+            tagStatistics.Builder stats = tagStatistics.CreateBuilder().SetPostion(placing - 1);
+            for (int i = 1; i < placing; i++)
+            {
+                stats.AddPlayerInfos(tagPlayerStatistics.CreateBuilder().SetNickName("Player" + i).SetScore(0)
+                    .SetKillCount(0).SetHitCount(0).SetSegmentId(SegmentId).SetStarCount(1).Build());
+            }
             stats.AddPlayerInfos(tagPlayerStatistics.CreateBuilder().SetNickName(s.Profile.Nick).SetScore(s.Score)
                 .SetKillCount(s.Kills).SetHitCount(s.Hits).SetSegmentId(SegmentId).SetStarCount(1).Build());
             if (s.Enemy)
@@ -789,7 +794,7 @@ namespace GameServer
             }
             s.InBattle = false;
             Send(s, MsgIn.S2C_BattleEnd, S2C_BattleEnd.CreateBuilder().SetAction(0).SetStatistics(stats.Build()).Build().ToByteArray());
-            return "S2C_BattleEnd position 0 score " + s.Score + " kills " + s.Kills + " hits " + s.Hits;
+            return "S2C_BattleEnd position " + (placing - 1) + " score " + s.Score + " kills " + s.Kills + " hits " + s.Hits;
         }
     }
 }

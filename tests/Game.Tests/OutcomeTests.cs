@@ -115,6 +115,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ALaterSettlementShowsItsOwnPlacingAndRows()
+        {
+            // The same window shows placings 1, 4 and 1: the medal or the number, and this battle's rows.
+            foreach (var (placing, number) in new[] { (1, false), (4, true), (1, false) })
+            {
+                GameRun.EnterBattle();
+                Cmd("end " + placing);
+                Assert.True(Sees("PositionText \"Rank " + placing + "\""));
+                Transform row = GameObject.Find("MyRow").transform;
+                Assert.Equal(number, row.Find("RankingText").gameObject.activeSelf);
+                Assert.Equal(!number, row.Find("RankingIcon").gameObject.activeSelf);
+                Assert.Equal(number, GameRun.Shown("Row4"));
+                GameRun.Input("click SkipButton");
+                Assert.True(GameRun.Until(() => GameRun.Shown("LoginCanvas") && !GameRun.Shown("MainUICanvas")));
+            }
+        }
+
+        [Fact]
         public void QuitAndPauseGoBackToLoginAndTheNextBattleIsClean()
         {
             GameRun.EnterBattle();
