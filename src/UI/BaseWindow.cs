@@ -56,13 +56,15 @@ namespace game.UI {
                         // starts at index 1.
                         for (int i = 1; i < v.path.Length; i++)
                         {
-                            // Find returns null for a missing child, and .gameObject on it throws
-                            // before the null check can run.
-                            go = go.transform.Find(v.path[i]).gameObject;
+                            // Find returns null for a missing child; the entry is then skipped.
+                            Transform child = go.transform.Find(v.path[i]);
+                            go = child != null ? child.gameObject : null;
 
                             if (go == null)
-                                continue;
+                                break;
                         }
+                        if (go == null)
+                            continue;
                         
                         go.SetActive(true);
                         if (go.GetComponent<Button>() != null)
@@ -82,8 +84,11 @@ namespace game.UI {
                             if (go == null)
                                 continue;
 
-                            go = go.transform.Find(v.path[i]).gameObject;
+                            Transform child = go.transform.Find(v.path[i]);
+                            go = child != null ? child.gameObject : null;
                         }
+                        if (go == null)
+                            continue;
 
                         go.SetActive(false);
                     }
@@ -98,8 +103,11 @@ namespace game.UI {
                         {
                             if (go == null)
                                 continue;
-                            go = go.transform.Find(v.path[i]).gameObject;
+                            Transform child = go.transform.Find(v.path[i]);
+                            go = child != null ? child.gameObject : null;
                         }
+                        if (go == null)
+                            continue;
                         if (go.GetComponent<Button>() != null)
                         {
                             go.GetComponent<Button>().interactable = false;
@@ -114,10 +122,13 @@ namespace game.UI {
                         GameObject go = this.gameObject;
                         for (int i = 1; i < v.path.Length; i++)
                         {
-                            go = go.transform.Find(v.path[i]).gameObject;
+                            Transform child = go.transform.Find(v.path[i]);
+                            go = child != null ? child.gameObject : null;
                             if (go == null)
-                                continue;
+                                break;
                         }
+                        if (go == null)
+                            continue;
                         go.SetActive(true);
                         if (go.GetComponent<Button>() != null)
                         {

@@ -31,6 +31,8 @@ namespace game.UI
 			// The parameter must be a string, or the cast throws.
 			string text = (string)param;
 			m_messageText.text = text;
+			// A close timer from an earlier message is stopped, so each message gets its full 1.5 s.
+			StopAllCoroutines();
 			StartCoroutine("finishDisplay");
 		}
 
