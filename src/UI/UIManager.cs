@@ -263,16 +263,16 @@ namespace game.UI
                 return;
             }
 
-            // A window already on top stays as it is, so it neither freezes itself nor is pushed
-            // twice.
+            // Shown before freezing the previous top. Calling this again for a window lower on the
+            // stack pushes it a second time.
+            window.Display(param);
+
+            // A window already on top is only displayed again: it neither freezes itself nor is
+            // pushed twice.
             if (_stackVisibleWindow.Count > 0 && _stackVisibleWindow.Peek() == window)
             {
                 return;
             }
-
-            // Shown before freezing the previous top. Calling this again for a window lower on the
-            // stack pushes it a second time.
-            window.Display(param);
 
             if (_stackVisibleWindow.Count > 0)
             {
