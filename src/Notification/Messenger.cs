@@ -23,7 +23,17 @@ namespace game.Notification
             _add(eventType, handler);
         }
 
+        public static void RemoveListener(string eventType, Callback handler)
+        {
+            _remove(eventType, handler);
+        }
+
         public static void RemoveListener<T>(string eventType, Callback<T> handler)
+        {
+            _remove(eventType, handler);
+        }
+
+        private static void _remove(string eventType, Delegate handler)
         {
             lock (eventTable)
             {

@@ -44,7 +44,7 @@ namespace game.UI
 
             _async_progress = 0.0f;
             _netConnected = false;
-            // No listener is ever removed, so each Display adds another one.
+            // The listener is removed when the window is disabled, so each Display adds it once.
             Messenger.AddListener(OperateNotify.NetConnected, _onNetConnected);
             // With no network the failure text is shown and nothing else starts.
             if (Application.internetReachability == NetworkReachability.NotReachable)
@@ -69,6 +69,7 @@ namespace game.UI
 
         public void OnDisable()
         {
+            Messenger.RemoveListener(OperateNotify.NetConnected, _onNetConnected);
         }
 
         public void onLoadingStartFinish()
