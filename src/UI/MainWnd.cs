@@ -130,8 +130,6 @@ namespace game.UI
 			Messenger.AddListener<S2C_ScoreList>(PackageNotify.S2C_ScoreList, _onS2C_ScoreList);
 			Messenger.AddListener<S2C_BattleInfo>(PackageNotify.S2C_BattleInfo, _onS2C_BattleInfo);
 			Messenger.AddListener<S2C_PlayerSkillCooldown>(PackageNotify.S2C_PlayerSkillCooldown, _onS2C_PlayerSkillCooldown);
-			// The GuideSkillCoolDown, GuideMask and GuideStartBattle listeners are not removed in
-			// OnDisable, so each later enable adds them again.
 			Messenger.AddListener<int>(OperateNotify.GuideSkillCoolDown, _on_GuideSkillCoolDown);
 
 			Messenger.AddListener<int>(OperateNotify.BuffGet, onBuffGet);
@@ -177,6 +175,10 @@ namespace game.UI
 
 			Messenger.RemoveListener<int>(OperateNotify.BuffGet, onBuffGet);
 			Messenger.RemoveListener<int>(OperateNotify.BuffLost, onBuffLost);
+
+			Messenger.RemoveListener<int>(OperateNotify.GuideSkillCoolDown, _on_GuideSkillCoolDown);
+			Messenger.RemoveListener<bool>(OperateNotify.GuideMask, onGuideMask);
+			Messenger.RemoveListener<int>(OperateNotify.GuideStartBattle, onGuideBattle);
 
 			_eventsEnable = false;
 		}

@@ -19,6 +19,12 @@ namespace Game.Tests
         }
         static bool Icon() { return Enumerable.Range(1, 5).Any(i => GameRun.Shown("Buff" + i)); }
         static bool Medal(string bar) { return Bars(bar).Length == 1 && Bars(bar)[0].transform.Find("RankIcon").gameObject.activeSelf; }
+        static System.Delegate[] Listeners(string name)
+        {
+            var table = (System.Collections.Generic.Dictionary<string, System.Delegate>)typeof(game.Notification.Messenger)
+                .GetField("eventTable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            return table.TryGetValue(name, out System.Delegate d) ? d.GetInvocationList() : new System.Delegate[0];
+        }
 
         [Fact]
         public void DamageHitsMovesTheHpBarAndOsdShowsHitAndDefeat()
@@ -127,6 +133,8 @@ namespace Game.Tests
             Assert.Equal("paused and resumed", GameRun.Input("pause"));
             Assert.True(GameRun.Until(() => GameRun.Shown("LoginCanvas") && !GameRun.Shown("MainUICanvas")));
             Assert.True(Me() == null && !body.activeSelf && !bar.activeSelf);
+            // The HUD's guide listeners go with it, so the next battle does not add them twice.
+            Assert.DoesNotContain(new[] { "GuideMask", "GuideSkillCoolDown", "GuideStartBattle" }.SelectMany(Listeners), d => d.Target is game.UI.MainWnd);
             GameRun.EnterBattle();
             Assert.Single(Bars("MajorHp(Clone)"));
         }
