@@ -31,6 +31,8 @@ namespace game.UI
 
         private GameObject curTarget;
 
+        private IEnumerator unforceWait;
+
         public int cur_DialogueIndex;
 
         public DialogueData cur_DialogueData;
@@ -61,8 +63,14 @@ namespace game.UI
             board.SetActive(false);
             if (curTarget != null)
             {
-                curTarget.GetComponent<Button>().onClick.RemoveListener(onNextGuide);
-                curTarget.SetActive(false);
+                if (curTarget.GetComponent<Button>() != null)
+                {
+                    curTarget.GetComponent<Button>().onClick.RemoveListener(onNextGuide);
+                }
+                if (curTarget.transform.parent == btnObj.transform)
+                {
+                    curTarget.SetActive(false);
+                }
             }         
 
         }
@@ -198,14 +206,17 @@ namespace game.UI
                 else
                 {
                     arrow.transform.localPosition = pos + new Vector3(0, height + arrowHeight, 0);
-                    arrow.transform.localRotation = new Quaternion(0, 0, 0, 0);
+                    arrow.transform.localRotation = Quaternion.identity;
                 }
                 guideMgr.isWaitingUnforceEnd = true;
                 guideMgr.isProtectCheck = true;
-                // StopCoroutine with a new enumerator instance does not match a running one, so an
-                // earlier wait can still be running alongside this one.
-                StopCoroutine(WaitForUnforceUI());
-                StartCoroutine(WaitForUnforceUI());
+                // An earlier wait still running is stopped, so only this one moves the guide on.
+                if (unforceWait != null)
+                {
+                    StopCoroutine(unforceWait);
+                }
+                unforceWait = WaitForUnforceUI();
+                StartCoroutine(unforceWait);
             }
             
         }
