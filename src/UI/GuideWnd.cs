@@ -245,7 +245,7 @@ namespace game.UI
                     {
                         curTarget.GetComponent<Button>().onClick.RemoveListener(onNextGuide);
                     }
-                    if (curTarget.transform.parent == btnObj)
+                    if (curTarget.transform.parent == btnObj.transform)
                     {
                         curTarget.SetActive(false);
                     }
