@@ -63,20 +63,20 @@ namespace game.UI
 				return;
 			}
 
-            Button btnHide = m_reviveButton.GetComponent<Button>();
-            btnHide.onClick.AddListener(onReviveClicked);
-            Button btnShow = m_quitButton.GetComponent<Button>();
-            btnShow.onClick.AddListener(onQuitClicked);
+            Button btnRevive = m_reviveButton.GetComponent<Button>();
+            btnRevive.onClick.AddListener(onReviveClicked);
+            Button btnQuit = m_quitButton.GetComponent<Button>();
+            btnQuit.onClick.AddListener(onQuitClicked);
 
 			_startCountDown();
 		}
 
         public void OnDisable()
         {
-            Button btnHide = m_reviveButton.GetComponent<Button>();
-            btnHide.onClick.RemoveListener(onReviveClicked);
-            Button btnShow = m_quitButton.GetComponent<Button>();
-            btnShow.onClick.RemoveListener(onQuitClicked);
+            Button btnRevive = m_reviveButton.GetComponent<Button>();
+            btnRevive.onClick.RemoveListener(onReviveClicked);
+            Button btnQuit = m_quitButton.GetComponent<Button>();
+            btnQuit.onClick.RemoveListener(onQuitClicked);
         }
 
 		public void Update()
