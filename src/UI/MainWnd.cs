@@ -108,7 +108,7 @@ namespace game.UI
 			btn.onClick.AddListener(onDropBombClicked);
 
 			UnityEngine.UI.Button btn2 = m_SkillButton.GetComponent<UnityEngine.UI.Button>();
-			btn2.onClick.AddListener(oncCastSkillClicked);
+			btn2.onClick.AddListener(onCastSkillClicked);
 
 			UnityEngine.UI.Button btn3 = m_optionButton.GetComponent<UnityEngine.UI.Button>();
 			btn3.onClick.AddListener(onOptionClicked);
@@ -162,7 +162,7 @@ namespace game.UI
 			btn.onClick.RemoveListener(onDropBombClicked);
 
 			UnityEngine.UI.Button btn2 = m_SkillButton.GetComponent<UnityEngine.UI.Button>();
-			btn2.onClick.RemoveListener(oncCastSkillClicked);
+			btn2.onClick.RemoveListener(onCastSkillClicked);
 
 			UnityEngine.UI.Button btn3 = m_optionButton.GetComponent<UnityEngine.UI.Button>();
 			btn3.onClick.RemoveListener(onOptionClicked);
@@ -223,7 +223,7 @@ namespace game.UI
 		}
 
 		// cast skill
-		private void oncCastSkillClicked()
+		private void onCastSkillClicked()
 		{
 			if (!_skill_enabled || _skill_id == 0)
 			{
