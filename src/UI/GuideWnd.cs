@@ -312,7 +312,7 @@ namespace game.UI
             {
                 guideMgr = ScriptMgr.GetInstance().FindComponent<GuideManager>();                
             }
-            StartCoroutine(WaitForBombsExplore());
+            StartCoroutine(WaitForBombsExplode());
         }
 
         private void _onS2C_AddBuff(S2C_AddBuff info)
@@ -370,7 +370,7 @@ namespace game.UI
             }
         }
 
-        private IEnumerator WaitForBombsExplore()
+        private IEnumerator WaitForBombsExplode()
         {
             while (guideMgr.guideBombs.Count > 0)
             {
