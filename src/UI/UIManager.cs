@@ -375,8 +375,8 @@ namespace game.UI
         }
         public void OnApplicationQuit()
         {
-            ClientConn coon = ScriptMgr.GetInstance().FindComponent<ClientConn>();
-            coon.Disconnect();
+            ClientConn conn = ScriptMgr.GetInstance().FindComponent<ClientConn>();
+            conn.Disconnect();
         }
         public void OnApplicationPause(bool pauseStatus)
         {
