@@ -39,7 +39,7 @@ namespace game.UI
             // The root prefab must contain Normal, Fixed, Popup and ScriptControl children, and a
             // camera tagged _TagUICamera must exist.
             GameObject root = Resources.Load<GameObject>("Prefab/UI/UIRoot");
-            GameObject uiRoot = (GameObject)Instantiate(root);
+            GameObject uiRoot = Instantiate(root);
             _rootLayer = uiRoot.transform;
             _normalLayer = _rootLayer.Find("Normal");
             _fixedLayer = _rootLayer.Find("Fixed");
@@ -187,7 +187,7 @@ namespace game.UI
 
             GameObject prefab = Resources.Load<GameObject>(prefabPath);
             // Resources.Load returns null for a bad path, and Instantiate then throws.
-            GameObject go = Instantiate(prefab) as GameObject;
+            GameObject go = Instantiate(prefab);
 
             go.name = prefab.name;
             BaseWindow baseWnd = go.GetComponent<BaseWindow>();
