@@ -35,7 +35,7 @@ namespace game.UI
         {
             _firstEnable = true;
 
-            _animator = base.gameObject.GetComponent<Animator>();
+            _animator = gameObject.GetComponent<Animator>();
         }
 
         public override void Display(object param)
