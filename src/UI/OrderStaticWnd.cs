@@ -258,8 +258,8 @@ namespace game.UI
             S2C_BattleEnd data = (S2C_BattleEnd)param;
             // The server position is zero-based; the shown placing is one-based, e.g. 0 becomes
             // 1st.
-            int postition = data.Statistics.Postion+1;
-            m_PlayerPostion.text = string.Format(lang.getString("Ranking"),postition);
+            int position = data.Statistics.Postion+1;
+            m_PlayerPostion.text = string.Format(lang.getString("Ranking"),position);
 
             GameManager gameManager = ScriptMgr.GetInstance().FindComponent<game.Control.GameManager>();
             int segId = gameManager.SegmentID;
@@ -305,32 +305,32 @@ namespace game.UI
                 // The local player's row is read at position-1; the position must fall inside the
                 // player list. These lines do not depend on i, so they give the same result on
                 // every pass.
-                starCount=data.Statistics.PlayerInfosList[postition - 1].StarCount;
-                myName.text=data.Statistics.PlayerInfosList[postition-1].NickName.ToString();
-                int mScore = (int)data.Statistics.PlayerInfosList[postition - 1].Score;
+                starCount=data.Statistics.PlayerInfosList[position - 1].StarCount;
+                myName.text=data.Statistics.PlayerInfosList[position-1].NickName.ToString();
+                int mScore = (int)data.Statistics.PlayerInfosList[position - 1].Score;
                 myScore.text=mScore.ToString();
-                myHitCount.text=data.Statistics.PlayerInfosList[postition-1].HitCount.ToString();
-                myKillCount.text = data.Statistics.PlayerInfosList[postition - 1].KillCount.ToString();
-                SegmentData data3=(SegmentData)rs.FindData(ResourceType.Segment,data.Statistics.PlayerInfosList[postition-1].SegmentId);
+                myHitCount.text=data.Statistics.PlayerInfosList[position-1].HitCount.ToString();
+                myKillCount.text = data.Statistics.PlayerInfosList[position - 1].KillCount.ToString();
+                SegmentData data3=(SegmentData)rs.FindData(ResourceType.Segment,data.Statistics.PlayerInfosList[position-1].SegmentId);
                 myRank.text = data3.Name;
                 
                 
-                myRanking.text = postition.ToString();
+                myRanking.text = position.ToString();
                 // Top three show a medal sprite instead of the number text.
-                if (postition <= 3)
+                if (position <= 3)
                 {
                     myRanking.gameObject.SetActive(false);
                     myRankingIcon.gameObject.SetActive(true);
                     Image im1 = myRankingIcon.GetComponent<Image>();
-                    if (postition == 1)
+                    if (position == 1)
                     {
                         myRankingIcon.sprite = GameUIUtils.LoadAtlasImage("UIs/top_1");
                     }
-                    else if (postition == 2)
+                    else if (position == 2)
                     {
                         myRankingIcon.sprite = GameUIUtils.LoadAtlasImage("UIs/top_2");
                     }
-                    else if (postition == 3)
+                    else if (position == 3)
                     {
                         myRankingIcon.sprite = GameUIUtils.LoadAtlasImage("UIs/top_3");
                     }
@@ -350,7 +350,7 @@ namespace game.UI
             LanguageMgr lang1 = ScriptMgr.GetInstance().FindComponent<game.Control.LanguageMgr>();
 
             // Placings 1 to 10 get the first message text, and all others the second.
-            if (postition <= 10)
+            if (position <= 10)
             {
                 m_Info.text = lang1.getString("OrderStaticText1");
             }
@@ -360,17 +360,17 @@ namespace game.UI
             }
 
             // Banner art by placing band: 1-3, 4-10, 11-15, and 16 or worse.
-            if (postition <= 3)
+            if (position <= 3)
             {
                 Image flyIm = m_FlyMid.GetComponent<Image>();
                 flyIm.sprite = GameUIUtils.LoadAtlasImage("UIs/balance_01");
             }
-            else if (3 < postition && postition <= 10)
+            else if (3 < position && position <= 10)
             {
                 Image flyIm = m_FlyMid.GetComponent<Image>();
                 flyIm.sprite = GameUIUtils.LoadAtlasImage("UIs/balance_02");
             }
-            else if (10 < postition && postition <= 15)
+            else if (10 < position && position <= 15)
             {
                 Image flyIm = m_FlyMid.GetComponent<Image>();
                 flyIm.sprite = GameUIUtils.LoadAtlasImage("UIs/balance_03");
