@@ -293,8 +293,8 @@ namespace game.UI
                 m_KillCount[i].text = data.Statistics.PlayerInfosList[i].KillCount.ToString();
                 m_hitCount[i].text = data.Statistics.PlayerInfosList[i].HitCount.ToString();
                 ResourceMgr rs = ScriptMgr.GetInstance().FindComponent<game.ResourceManager.ResourceMgr>();
-                SegmentData data2 = (SegmentData)rs.FindData(ResourceType.Segment, data.Statistics.PlayerInfosList[i].SegmentId);
-                m_Rank[i].text = data2.Name;
+                SegmentData rowRankData = (SegmentData)rs.FindData(ResourceType.Segment, data.Statistics.PlayerInfosList[i].SegmentId);
+                m_Rank[i].text = rowRankData.Name;
                 m_Ranking[i].text = (i + 1).ToString();
                 // Index numbers for the top three rows are hidden, since those rows use icons
                 // instead.
@@ -311,8 +311,8 @@ namespace game.UI
                 myScore.text=mScore.ToString();
                 myHitCount.text=data.Statistics.PlayerInfosList[position-1].HitCount.ToString();
                 myKillCount.text = data.Statistics.PlayerInfosList[position - 1].KillCount.ToString();
-                SegmentData data3=(SegmentData)rs.FindData(ResourceType.Segment,data.Statistics.PlayerInfosList[position-1].SegmentId);
-                myRank.text = data3.Name;
+                SegmentData myRankData=(SegmentData)rs.FindData(ResourceType.Segment,data.Statistics.PlayerInfosList[position-1].SegmentId);
+                myRank.text = myRankData.Name;
                 
                 
                 myRanking.text = position.ToString();
