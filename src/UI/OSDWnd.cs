@@ -173,8 +173,8 @@ namespace game.UI
 			
 			ResourceManager.ResourceMgr rMgr = ScriptMgr.GetInstance().FindComponent<ResourceManager.ResourceMgr>();
 			// The cast result is used without a null check, so an unknown ArchieveId fails at
-			// arct.Id.
-			ResourceManager.AchieveData arct = (ResourceManager.AchieveData)rMgr.FindData(ResourceManager.ResourceType.Achieve, info.ArchieveId);
+			// achieveData.Id.
+			ResourceManager.AchieveData achieveData = (ResourceManager.AchieveData)rMgr.FindData(ResourceManager.ResourceType.Achieve, info.ArchieveId);
 			
 			
 			
@@ -188,7 +188,7 @@ namespace game.UI
 				m_finishMessageImage.gameObject.SetActive(false);
 			m_archievePlayerNameText.text = name;
 			// The sprite path is built from the achievement id, e.g. id 3 loads "UIs/achieve_3".
-			m_archieveImage.sprite = GameUIUtils.LoadAtlasImage("UIs/achieve_" + arct.Id.ToString());
+			m_archieveImage.sprite = GameUIUtils.LoadAtlasImage("UIs/achieve_" + achieveData.Id.ToString());
 			
 			// Restart the achievement animation from the start, stopping any one still running.
 			Animation m_archieveGroupImageControl = m_archieveGroupImage.gameObject.GetComponent<Animation>();
@@ -201,23 +201,23 @@ namespace game.UI
 			// 3026 to 3030, other ids play none.
 			if (pl != null && pl.id == playermgr.MySelfId)
 			{
-				if (arct.Id == 1)
+				if (achieveData.Id == 1)
 				{
 					SoundManager.Instance.PlaySound(3026);
 				}
-				if (arct.Id == 2)
+				if (achieveData.Id == 2)
 				{
 					SoundManager.Instance.PlaySound(3027);
 				}
-				if (arct.Id == 3)
+				if (achieveData.Id == 3)
 				{
 					SoundManager.Instance.PlaySound(3028);
 				}
-				if (arct.Id == 4)
+				if (achieveData.Id == 4)
 				{
 					SoundManager.Instance.PlaySound(3029);
 				}
-				if (arct.Id == 5)
+				if (achieveData.Id == 5)
 				{
 					SoundManager.Instance.PlaySound(3030);
 				}
