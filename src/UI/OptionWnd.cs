@@ -192,13 +192,13 @@ namespace game.UI
 			m_ModPicture[0].gameObject.SetActive(false);
 		}
 		
-		private void onOffBGM(bool offGBM)
+		private void onOffBGM(bool offBGM)
 		{
 			SoundManager.Instance.StopOrOpenBgm(true);
 			Notification.Messenger.Broadcast<bool>(Notification.OperateNotify.BGMEnableChanged, false);
 		}
 		
-		private void onOnBGM(bool offGBM)
+		private void onOnBGM(bool offBGM)
 		{
 			// Music is reopened first, then the click sound plays.
 			SoundManager.Instance.StopOrOpenBgm(false);
@@ -226,9 +226,9 @@ namespace game.UI
 		{
 			Notification.Messenger.Broadcast<int>(Notification.OperateNotify.RockerModeChanged, type);
 		}
-		private void onActive(bool Biactive)
+		private void onActive(bool active)
 		{
-			Notification.Messenger.Broadcast<bool>(Notification.OperateNotify.OptionPanleActive, Biactive);
+			Notification.Messenger.Broadcast<bool>(Notification.OperateNotify.OptionPanleActive, active);
 		}
 		
 		private void onDeathPanleActive(bool b)
