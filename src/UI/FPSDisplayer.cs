@@ -37,13 +37,13 @@ namespace game.UI
 
         private void OnGUI()
         {
-            GUIStyle bb = new GUIStyle();
-            bb.fontSize = 80;  //设置字体大小
+            GUIStyle style = new GUIStyle();
+            style.fontSize = 80;  //设置字体大小
          
 
             // A new style every OnGUI call; the label starts at the horizontal centre of the top
             // edge.
-            GUI.Label(new Rect(Screen.width / 2, 0, 100, 200), "FPS: "+ m_FPS, bb);
+            GUI.Label(new Rect(Screen.width / 2, 0, 100, 200), "FPS: "+ m_FPS, style);
         }
 
     }
