@@ -133,7 +133,7 @@ namespace game.Player
             Bomb bomb = getBomb(bombInfo.Id);
             if (null == bomb)
             {
-                ResourceMgr resourceMgr = (ResourceMgr)ScriptMgr.GetInstance().FindComponent<ResourceMgr>();
+                ResourceMgr resourceMgr = ScriptMgr.GetInstance().FindComponent<ResourceMgr>();
                 BombData data = (BombData)resourceMgr.FindData(ResourceType.Bomb, bombInfo.TypeId);
                 GameObject item = game.Pool.ArticlePool.Instance.SpawnObject(data.PrefabPath);
 
@@ -206,7 +206,7 @@ namespace game.Player
             Map.Cell cell = Map.Map.Instance.getCell(bomb.mapCol, bomb.mapRow);
             if (cell != null && cell.inBush())
             {
-                PlayerMgr mgr = (PlayerMgr)ScriptMgr.GetInstance().FindComponent<PlayerMgr>();
+                PlayerMgr mgr = ScriptMgr.GetInstance().FindComponent<PlayerMgr>();
                 BasePlayer player = mgr.GetMySelfPlayer();
                 if (null != player)
                 {

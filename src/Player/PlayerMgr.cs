@@ -424,7 +424,7 @@ namespace game.Player
             }
 
             // Buff seq identifies this buff instance so DelBuff can remove exactly it.
-            dst.onGetBuff((int)info.BuffSeq, (int)info.Id, (long)info.EndTime);
+            dst.onGetBuff(info.BuffSeq, info.Id, info.EndTime);
         }
 
         private void _onS2C_DelBuff(protocol.S2C_DelBuff info)
@@ -435,7 +435,7 @@ namespace game.Player
                 return;
             }
 
-            dst.onLostBuff((int)info.BuffSeq);
+            dst.onLostBuff(info.BuffSeq);
         }
 
         private void _onS2C_UseSkill(protocol.S2C_UseSkill info)
