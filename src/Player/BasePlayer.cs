@@ -61,7 +61,7 @@ public class BasePlayer : MonoBehaviour
 	public int mapRow 			{ get; set; }
 
 	public Vector3 vecPosition	{ get; set; }
-	public Vector3 vecMopveDir	{ get; set; }
+	public Vector3 vecMoveDir	{ get; set; }
 	public Vector3 vecFaceDir	{ get; set; }
     public float speed { get; set; }    //角色速度
     public float exp { get; set; }    //角色经验
@@ -136,29 +136,29 @@ public class BasePlayer : MonoBehaviour
 		switch (d)
 		{
 			case MoveDirection.East:
-				vecMopveDir = Vector3.right;
+				vecMoveDir = Vector3.right;
 				vecFaceDir = new Vector3(0,  90, 0);
 				this.transform.eulerAngles = vecFaceDir;
 				break;
 			case MoveDirection.South:
-				vecMopveDir = Vector3.back;
+				vecMoveDir = Vector3.back;
 				vecFaceDir = new Vector3(0,  180, 0);
 				this.transform.eulerAngles = vecFaceDir;
 				break;
 			case MoveDirection.West:
-				vecMopveDir = Vector3.left;
+				vecMoveDir = Vector3.left;
 				vecFaceDir = new Vector3(0, 270, 0);
 				this.transform.eulerAngles = vecFaceDir;
 				break;
 			case MoveDirection.North:
-				vecMopveDir = Vector3.forward;
+				vecMoveDir = Vector3.forward;
 				vecFaceDir = new Vector3(0, 0, 0);
 				this.transform.eulerAngles = vecFaceDir;
 				break;
 			// None and any unknown value reset the move vector to north but leave the transform's
 			// rotation unchanged.
 			default:
-				vecMopveDir = Vector3.forward;
+				vecMoveDir = Vector3.forward;
 				vecFaceDir = new Vector3(0, 0, 0);
 				break;
 		}

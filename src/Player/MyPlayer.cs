@@ -316,7 +316,7 @@ namespace game.Player
                 return;
             
             float time = Time.deltaTime;
-            Vector3 vecMove = vecMopveDir * time * speed;
+            Vector3 vecMove = vecMoveDir * time * speed;
             Vector3 vecNext = transform.position + vecMove;
 
             // Progress is measured as distance from the step's start (vecPosition), which stays

@@ -105,7 +105,7 @@ namespace game.Player
                 sp = speed;
             
             float time = Time.deltaTime;
-            Vector3 vecMove = vecMopveDir * time * sp;
+            Vector3 vecMove = vecMoveDir * time * sp;
             Vector3 vecNext = transform.position + vecMove;
 
             // Arrival is detected either by overshooting the target or by coming within
