@@ -144,7 +144,7 @@ namespace game.Player
                 // The controller already exists on a reused object, so its camera, target and
                 // input hooks are rebound here instead of relying on Start, which Unity runs only
                 // once per component.
-                thirdController.AssambleComponents();
+                thirdController.AssembleComponents();
             }
         }
 

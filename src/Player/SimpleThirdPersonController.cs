@@ -63,9 +63,9 @@ namespace game.Player
             _rockerSampling = 0;
             _lastRockerDirection = MoveDirection.None;
 
-            // AssambleComponents may also run again later when a pooled object is reused; it looks
+            // AssembleComponents may also run again later when a pooled object is reused; it looks
             // up the scene UI controls not found yet, which a hidden control was at the last try.
-            AssambleComponents();
+            AssembleComponents();
         }
 
         public void OnDisable()
@@ -81,7 +81,7 @@ namespace game.Player
             Messenger.RemoveListener<bool>(OperateNotify.OptionPanleActive, _optionPanleActive);
         }
 
-        public void AssambleComponents()
+        public void AssembleComponents()
         {
             _prepareComponents();
             if (Camera.main != null)
