@@ -19,7 +19,7 @@ namespace game.Player
         
         
 
-        EasyJoystick m_joyStyick;
+        EasyJoystick m_joystick;
         RectTransform m_D_Pad;
         Button m_eastButton;
         Button m_southButton;
@@ -115,14 +115,14 @@ namespace game.Player
 
         private void _prepareComponents()
         {
-            if (null == m_joyStyick)
+            if (null == m_joystick)
             {
                 // These names must match the scene's UI objects; a missing object leaves its field
                 // null and the matching feature inactive.
                 GameObject goJoystick = GameObject.Find("MoveJoyStick");
                 if (null != goJoystick)
                 {
-                    m_joyStyick = goJoystick.GetComponent<EasyJoystick>();
+                    m_joystick = goJoystick.GetComponent<EasyJoystick>();
                 }
             }
 
@@ -177,17 +177,17 @@ namespace game.Player
 
         void _optionPanleActive(bool BisActive)
         {
-            if (null == m_joyStyick)
+            if (null == m_joystick)
             {
                 return;
             }
             if (_rockerPolicy == RockerPolicy.Fixed)
             {
-                m_joyStyick.gameObject.SetActive(BisActive);
+                m_joystick.gameObject.SetActive(BisActive);
             }
             if (_rockerPolicy == RockerPolicy.Locate)
             {
-                m_joyStyick.gameObject.SetActive(BisActive);
+                m_joystick.gameObject.SetActive(BisActive);
             }
         }
 
@@ -203,16 +203,16 @@ namespace game.Player
                 case RockerPolicy.Fixed:
                 case RockerPolicy.Locate:
                     {
-                        if (null != m_joyStyick)
+                        if (null != m_joystick)
                         {
-                            m_joyStyick.gameObject.SetActive(true);
+                            m_joystick.gameObject.SetActive(true);
                             if (_rockerPolicy == RockerPolicy.Fixed)
                             {
-                                m_joyStyick.DynamicJoystick = false;
+                                m_joystick.DynamicJoystick = false;
                             }
                             else
                             {
-                                m_joyStyick.DynamicJoystick = true;
+                                m_joystick.DynamicJoystick = true;
                             }
                         }
                         _removeDPadListeners();
@@ -229,9 +229,9 @@ namespace game.Player
                             m_D_Pad.gameObject.SetActive(true);
                         }
                         _addDPadListeners();
-                        if (null != m_joyStyick)
+                        if (null != m_joystick)
                         {
-                            m_joyStyick.gameObject.SetActive(false);
+                            m_joystick.gameObject.SetActive(false);
                         }
                     }
                     break;
@@ -401,9 +401,9 @@ namespace game.Player
         private MoveDirection _joystickSampler()
         {
             MoveDirection result = MoveDirection.None;
-            if (null != m_joyStyick)
+            if (null != m_joystick)
             {
-                Vector2 radian = m_joyStyick.JoystickAxis;
+                Vector2 radian = m_joystick.JoystickAxis;
                 if (radian.x != 0 || radian.y != 0)
                 {
                     // Atan2 gives an angle in (-pi, pi]; 0 is East and pi/2 North, e.g. axis (0,1)
