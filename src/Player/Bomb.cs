@@ -207,9 +207,9 @@ namespace game.Player
         {
             foreach (Vector3 pos in _explodePositionList)
             {
-                GameObject warning = game.Pool.ArticlePool.Instance.SpawnObject("Prefab/FX/CH/FX_BM_fire_A");
-                _exploreList.Add(warning);
-                warning.transform.position = pos;
+                GameObject fire = game.Pool.ArticlePool.Instance.SpawnObject("Prefab/FX/CH/FX_BM_fire_A");
+                _exploreList.Add(fire);
+                fire.transform.position = pos;
             }
         }
 

@@ -461,8 +461,8 @@ namespace game.Player
 
             //死亡信息发送
             PlayerNameMgr PNM = ScriptMgr.GetInstance().FindComponent<PlayerNameMgr>();
-            string nickname = PNM.getName(src_seq);
-            Messenger.Broadcast<string>(OperateNotify.MajorDeath, nickname);
+            string killerName = PNM.getName(src_seq);
+            Messenger.Broadcast<string>(OperateNotify.MajorDeath, killerName);
         }
 
         /// <summary>

@@ -128,8 +128,8 @@ namespace game.Player
                 GameObject.Destroy(go.GetComponent<Player>());
             }
 
-            BasePlayer m_newPlayer = go.GetComponent<MyPlayer>();
-            if (null == m_newPlayer) 
+            BasePlayer myPlayer = go.GetComponent<MyPlayer>();
+            if (null == myPlayer) 
             {
                 oldPlayer = go.AddComponent<MyPlayer>();
             }
@@ -160,8 +160,8 @@ namespace game.Player
                 GameObject.Destroy(go.GetComponent<SimpleThirdPersonController>());
             }
 
-            BasePlayer m_newPlayer = go.GetComponent<MyPlayer>();
-            if (null != m_newPlayer) 
+            BasePlayer myPlayer = go.GetComponent<MyPlayer>();
+            if (null != myPlayer) 
             {
                 GameObject.Destroy(go.GetComponent<MyPlayer>());
             }
