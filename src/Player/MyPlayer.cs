@@ -316,7 +316,7 @@ namespace game.Player
                 return;
             
             float time = Time.deltaTime;
-            Vector3 vecMove = vecMopveDir * time * speed;
+            Vector3 vecMove = vecMoveDir * time * speed;
             Vector3 vecNext = transform.position + vecMove;
 
             // Progress is measured as distance from the step's start (vecPosition), which stays
@@ -461,8 +461,8 @@ namespace game.Player
 
             //死亡信息发送
             PlayerNameMgr PNM = ScriptMgr.GetInstance().FindComponent<PlayerNameMgr>();
-            string nickname = PNM.getName(src_seq);
-            Messenger.Broadcast<string>(OperateNotify.MajorDeath, nickname);
+            string killerName = PNM.getName(src_seq);
+            Messenger.Broadcast<string>(OperateNotify.MajorDeath, killerName);
         }
 
         /// <summary>

@@ -128,8 +128,8 @@ namespace game.Player
                 GameObject.Destroy(go.GetComponent<Player>());
             }
 
-            BasePlayer m_newPlayer = go.GetComponent<MyPlayer>();
-            if (null == m_newPlayer) 
+            BasePlayer myPlayer = go.GetComponent<MyPlayer>();
+            if (null == myPlayer) 
             {
                 oldPlayer = go.AddComponent<MyPlayer>();
             }
@@ -144,7 +144,7 @@ namespace game.Player
                 // The controller already exists on a reused object, so its camera, target and
                 // input hooks are rebound here instead of relying on Start, which Unity runs only
                 // once per component.
-                thirdController.AssambleComponents();
+                thirdController.AssembleComponents();
             }
         }
 
@@ -160,8 +160,8 @@ namespace game.Player
                 GameObject.Destroy(go.GetComponent<SimpleThirdPersonController>());
             }
 
-            BasePlayer m_newPlayer = go.GetComponent<MyPlayer>();
-            if (null != m_newPlayer) 
+            BasePlayer myPlayer = go.GetComponent<MyPlayer>();
+            if (null != myPlayer) 
             {
                 GameObject.Destroy(go.GetComponent<MyPlayer>());
             }
@@ -424,7 +424,7 @@ namespace game.Player
             }
 
             // Buff seq identifies this buff instance so DelBuff can remove exactly it.
-            dst.onGetBuff((int)info.BuffSeq, (int)info.Id, (long)info.EndTime);
+            dst.onGetBuff(info.BuffSeq, info.Id, info.EndTime);
         }
 
         private void _onS2C_DelBuff(protocol.S2C_DelBuff info)
@@ -435,7 +435,7 @@ namespace game.Player
                 return;
             }
 
-            dst.onLostBuff((int)info.BuffSeq);
+            dst.onLostBuff(info.BuffSeq);
         }
 
         private void _onS2C_UseSkill(protocol.S2C_UseSkill info)
