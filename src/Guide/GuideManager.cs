@@ -67,7 +67,7 @@ namespace game.Guide
                 {
                     // The controller is looked up once through seq 0 and then cached. It assumes
                     // the local player object already exists when this is first read.
-                    MyPlayer mp = ((MyPlayer)ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetPlayerBySeq(0));
+                    MyPlayer mp = ((MyPlayer)ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetPlayerBySeq(myPlayerSeq));
 
                     controller = mp.GetComponent<SimpleThirdPersonController>();
                 }
@@ -819,7 +819,7 @@ namespace game.Guide
                 player.SetExp(player.Exp + 10);
                 ExpDataMgr exp_mgr = (ExpDataMgr)rsc_mgr.getDataManager(ResourceType.Exp);
                 int level = exp_mgr.GetLevelFromExp((int)player.Exp);
-                if (level > player.Level && player.Seq == 0)
+                if (level > player.Level && player.Seq == myPlayerSeq)
                 {
                     player.SetLevel(level);
                     player.SetHp(player.MaxHp);
@@ -839,17 +839,17 @@ namespace game.Guide
                         player.SetCoinValue(player.CoinValue + 5);
                         // Only pickups by the local player advance the lesson counter; NPC pickups
                         // still change the NPC's own values.
-                        if (player.Seq == 0)
+                        if (player.Seq == myPlayerSeq)
                             coinLootNum++;
                         break;
                     case 2:
                         player.SetCoinValue(player.CoinValue + 20);
-                        if (player.Seq == 0)
+                        if (player.Seq == myPlayerSeq)
                             coinLootNum++;
                         break;
                     case 0:
                         player.SetCoinValue(player.CoinValue + 50);
-                        if (player.Seq == 0)
+                        if (player.Seq == myPlayerSeq)
                             coinLootNum++;
                         break;
                 }
@@ -893,7 +893,7 @@ namespace game.Guide
 
                 guideItems.Remove(item);
 
-                if (player.Seq == 0)
+                if (player.Seq == myPlayerSeq)
                     itemLootNum++;
             }
         }
@@ -941,7 +941,7 @@ namespace game.Guide
             buffs.Remove(buff);
 
         }
-        public void handleDropBoom(int PlayerSeq = 0)
+        public void handleDropBoom(int PlayerSeq = myPlayerSeq)
         {
             tagPlayerInfo.Builder player = guidePlayers.Find(rsh => rsh.Seq == PlayerSeq);
 
@@ -950,7 +950,7 @@ namespace game.Guide
                 return;
 
             //零时修改的无敌
-            if (PlayerSeq == 0)
+            if (PlayerSeq == myPlayerSeq)
             {
                 if (isWaitingUnforceEnd == true && isProtectCheck == false)
                 {
@@ -1110,7 +1110,7 @@ namespace game.Guide
                             guidePlayers[i].SetHp(guidePlayers[i].Hp - hurt);
                         }
 
-                        if (guidePlayers[i].Seq == 0)
+                        if (guidePlayers[i].Seq == myPlayerSeq)
                         {
                             // Only damage taken by the local player counts toward the beHurt start
                             // condition.
@@ -1179,7 +1179,7 @@ namespace game.Guide
 
                             //任务
 
-                            if (guidePlayers[i].Seq != 0)
+                            if (guidePlayers[i].Seq != myPlayerSeq)
                             {
                                 killNum++;
                             }
@@ -1274,7 +1274,7 @@ namespace game.Guide
 
                             // Only chests broken by the local player count toward the explosion
                             // condition.
-                            if (playerSeq == 0)
+                            if (playerSeq == myPlayerSeq)
                             {
                                 chestExplodeNum++;
                             }
@@ -1412,7 +1412,7 @@ namespace game.Guide
             return false;
         }
 
-        public void handleUseSkill(int skillId, int playerSeq = 0)
+        public void handleUseSkill(int skillId, int playerSeq = myPlayerSeq)
         {
             tagPlayerInfo.Builder player = guidePlayers.Find(rsh => rsh.Seq == playerSeq);
 
@@ -1472,7 +1472,7 @@ namespace game.Guide
                 //主角的名次
                 for (int i = 0; i < scores.Count; i++)
                 {
-                    if (scores[i].Seq == 0)
+                    if (scores[i].Seq == myPlayerSeq)
                     {
                         // The position is zero-based. The task rank adds one, so first place
                         // becomes rank 1.
@@ -1804,7 +1804,7 @@ namespace game.Guide
         {
             for (int i = 0; i < guidePlayers.Count; i++)
             {
-                if (guidePlayers[i].Seq == 0)
+                if (guidePlayers[i].Seq == myPlayerSeq)
                     continue;
                 game.Player.Player player = (game.Player.Player)ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetPlayerBySeq(guidePlayers[i].Seq);
 
@@ -2135,7 +2135,7 @@ namespace game.Guide
         {
             for (int i = 0; i < guidePlayers.Count; i++)
             {
-                if (guidePlayers[i].Seq == 0)
+                if (guidePlayers[i].Seq == myPlayerSeq)
                     continue;
                 // NPCs loot the same way as the player, but their pickups never advance the lesson
                 // counters.
@@ -2149,7 +2149,7 @@ namespace game.Guide
         {
             for (int i = 0; i < guidePlayers.Count; i++)
             {
-                if (guidePlayers[i].Seq == 0)
+                if (guidePlayers[i].Seq == myPlayerSeq)
                     continue;
                 game.Player.Player player = (game.Player.Player)ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetPlayerBySeq(guidePlayers[i].Seq);
 
