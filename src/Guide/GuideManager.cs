@@ -298,16 +298,16 @@ namespace game.Guide
             {
                 C2S_GuideReq.Builder guideReq = C2S_GuideReq.CreateBuilder();
                 guideReq.SetGuideIndex(lastGuideId / 1000);
-                ClientConn ct1 = ScriptMgr.GetInstance().FindComponent<ClientConn>();
-                ct1.SendMsg<C2S_GuideReq, C2S_GuideReq.Builder>(MsgOut.C2S_GuideReq, guideReq);
+                ClientConn conn = ScriptMgr.GetInstance().FindComponent<ClientConn>();
+                conn.SendMsg<C2S_GuideReq, C2S_GuideReq.Builder>(MsgOut.C2S_GuideReq, guideReq);
             }
             //最后一步
             if (id == 0)
             {
                 C2S_GuideReq.Builder guideReq = C2S_GuideReq.CreateBuilder();
                 guideReq.SetGuideIndex(lastGuideId / 1000 + 1);
-                ClientConn ct1 = ScriptMgr.GetInstance().FindComponent<ClientConn>();
-                ct1.SendMsg<C2S_GuideReq, C2S_GuideReq.Builder>(MsgOut.C2S_GuideReq, guideReq);
+                ClientConn conn = ScriptMgr.GetInstance().FindComponent<ClientConn>();
+                conn.SendMsg<C2S_GuideReq, C2S_GuideReq.Builder>(MsgOut.C2S_GuideReq, guideReq);
 
                 return;
             }
@@ -685,12 +685,12 @@ namespace game.Guide
             IList<tagCoinInfo> Coins = s2c_coininfos.CoinsList;
             foreach (mapObject mo in objs)
             {
-                tagCoinInfo.Builder Chest_info = tagCoinInfo.CreateBuilder();
+                tagCoinInfo.Builder Coin_info = tagCoinInfo.CreateBuilder();
 
-                Chest_info.SetId(seq);
+                Coin_info.SetId(seq);
                 seq++;
 
-                Chest_info.SetTypeId(mo.id);
+                Coin_info.SetTypeId(mo.id);
                 tagPosition.Builder pos = tagPosition.CreateBuilder();
                 //直接创造位置
                 if (!isOffset)
@@ -704,9 +704,9 @@ namespace game.Guide
                     pos.Y = myPlayer.Pos.Y + mo.row;
                 }
 
-                Chest_info.SetPos(pos.Build());
-                guideCoins.Add(Chest_info);
-                Coins.Add(Chest_info.Build());
+                Coin_info.SetPos(pos.Build());
+                guideCoins.Add(Coin_info);
+                Coins.Add(Coin_info.Build());
             }
             Messenger.Broadcast(PackageNotify.S2C_CoinInfos, s2c_coininfos.Build());
         }
