@@ -1088,7 +1088,6 @@ namespace game.Guide
                             return;
                         }
 
-                        float playerHurt = guidePlayers[i].Hp;
                         // A bomb never kills its own owner; a lethal hit leaves the owner on 1 hp,
                         // while any other victim goes to 0.
                         if (guidePlayers[i].Hp <= hurt)
