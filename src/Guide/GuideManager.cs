@@ -10,7 +10,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Google.ProtocolBuffers;
 using game.NetWork;
-using game.Notification;
 
 
 namespace game.Guide
