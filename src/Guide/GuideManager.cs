@@ -10,7 +10,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Google.ProtocolBuffers;
 using game.NetWork;
-using game.Notification;
 
 
 namespace game.Guide
@@ -67,7 +66,7 @@ namespace game.Guide
                 {
                     // The controller is looked up once through seq 0 and then cached. It assumes
                     // the local player object already exists when this is first read.
-                    MyPlayer mp = ((MyPlayer)ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetPlayerBySeq(0));
+                    MyPlayer mp = ((MyPlayer)ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetPlayerBySeq(myPlayerSeq));
 
                     controller = mp.GetComponent<SimpleThirdPersonController>();
                 }
@@ -298,16 +297,16 @@ namespace game.Guide
             {
                 C2S_GuideReq.Builder guideReq = C2S_GuideReq.CreateBuilder();
                 guideReq.SetGuideIndex(lastGuideId / 1000);
-                ClientConn ct1 = ScriptMgr.GetInstance().FindComponent<ClientConn>();
-                ct1.SendMsg<C2S_GuideReq, C2S_GuideReq.Builder>(MsgOut.C2S_GuideReq, guideReq);
+                ClientConn conn = ScriptMgr.GetInstance().FindComponent<ClientConn>();
+                conn.SendMsg<C2S_GuideReq, C2S_GuideReq.Builder>(MsgOut.C2S_GuideReq, guideReq);
             }
             //最后一步
             if (id == 0)
             {
                 C2S_GuideReq.Builder guideReq = C2S_GuideReq.CreateBuilder();
                 guideReq.SetGuideIndex(lastGuideId / 1000 + 1);
-                ClientConn ct1 = ScriptMgr.GetInstance().FindComponent<ClientConn>();
-                ct1.SendMsg<C2S_GuideReq, C2S_GuideReq.Builder>(MsgOut.C2S_GuideReq, guideReq);
+                ClientConn conn = ScriptMgr.GetInstance().FindComponent<ClientConn>();
+                conn.SendMsg<C2S_GuideReq, C2S_GuideReq.Builder>(MsgOut.C2S_GuideReq, guideReq);
 
                 return;
             }
@@ -685,12 +684,12 @@ namespace game.Guide
             IList<tagCoinInfo> Coins = s2c_coininfos.CoinsList;
             foreach (mapObject mo in objs)
             {
-                tagCoinInfo.Builder Chest_info = tagCoinInfo.CreateBuilder();
+                tagCoinInfo.Builder Coin_info = tagCoinInfo.CreateBuilder();
 
-                Chest_info.SetId(seq);
+                Coin_info.SetId(seq);
                 seq++;
 
-                Chest_info.SetTypeId(mo.id);
+                Coin_info.SetTypeId(mo.id);
                 tagPosition.Builder pos = tagPosition.CreateBuilder();
                 //直接创造位置
                 if (!isOffset)
@@ -704,9 +703,9 @@ namespace game.Guide
                     pos.Y = myPlayer.Pos.Y + mo.row;
                 }
 
-                Chest_info.SetPos(pos.Build());
-                guideCoins.Add(Chest_info);
-                Coins.Add(Chest_info.Build());
+                Coin_info.SetPos(pos.Build());
+                guideCoins.Add(Coin_info);
+                Coins.Add(Coin_info.Build());
             }
             Messenger.Broadcast(PackageNotify.S2C_CoinInfos, s2c_coininfos.Build());
         }
@@ -819,7 +818,7 @@ namespace game.Guide
                 player.SetExp(player.Exp + 10);
                 ExpDataMgr exp_mgr = (ExpDataMgr)rsc_mgr.getDataManager(ResourceType.Exp);
                 int level = exp_mgr.GetLevelFromExp((int)player.Exp);
-                if (level > player.Level && player.Seq == 0)
+                if (level > player.Level && player.Seq == myPlayerSeq)
                 {
                     player.SetLevel(level);
                     player.SetHp(player.MaxHp);
@@ -839,17 +838,17 @@ namespace game.Guide
                         player.SetCoinValue(player.CoinValue + 5);
                         // Only pickups by the local player advance the lesson counter; NPC pickups
                         // still change the NPC's own values.
-                        if (player.Seq == 0)
+                        if (player.Seq == myPlayerSeq)
                             coinLootNum++;
                         break;
                     case 2:
                         player.SetCoinValue(player.CoinValue + 20);
-                        if (player.Seq == 0)
+                        if (player.Seq == myPlayerSeq)
                             coinLootNum++;
                         break;
                     case 0:
                         player.SetCoinValue(player.CoinValue + 50);
-                        if (player.Seq == 0)
+                        if (player.Seq == myPlayerSeq)
                             coinLootNum++;
                         break;
                 }
@@ -893,7 +892,7 @@ namespace game.Guide
 
                 guideItems.Remove(item);
 
-                if (player.Seq == 0)
+                if (player.Seq == myPlayerSeq)
                     itemLootNum++;
             }
         }
@@ -941,7 +940,7 @@ namespace game.Guide
             buffs.Remove(buff);
 
         }
-        public void handleDropBoom(int PlayerSeq = 0)
+        public void handleDropBoom(int PlayerSeq = myPlayerSeq)
         {
             tagPlayerInfo.Builder player = guidePlayers.Find(rsh => rsh.Seq == PlayerSeq);
 
@@ -950,7 +949,7 @@ namespace game.Guide
                 return;
 
             //零时修改的无敌
-            if (PlayerSeq == 0)
+            if (PlayerSeq == myPlayerSeq)
             {
                 if (isWaitingUnforceEnd == true && isProtectCheck == false)
                 {
@@ -1088,7 +1087,6 @@ namespace game.Guide
                             return;
                         }
 
-                        float playerHurt = guidePlayers[i].Hp;
                         // A bomb never kills its own owner; a lethal hit leaves the owner on 1 hp,
                         // while any other victim goes to 0.
                         if (guidePlayers[i].Hp <= hurt)
@@ -1110,7 +1108,7 @@ namespace game.Guide
                             guidePlayers[i].SetHp(guidePlayers[i].Hp - hurt);
                         }
 
-                        if (guidePlayers[i].Seq == 0)
+                        if (guidePlayers[i].Seq == myPlayerSeq)
                         {
                             // Only damage taken by the local player counts toward the beHurt start
                             // condition.
@@ -1179,7 +1177,7 @@ namespace game.Guide
 
                             //任务
 
-                            if (guidePlayers[i].Seq != 0)
+                            if (guidePlayers[i].Seq != myPlayerSeq)
                             {
                                 killNum++;
                             }
@@ -1274,7 +1272,7 @@ namespace game.Guide
 
                             // Only chests broken by the local player count toward the explosion
                             // condition.
-                            if (playerSeq == 0)
+                            if (playerSeq == myPlayerSeq)
                             {
                                 chestExplodeNum++;
                             }
@@ -1412,7 +1410,7 @@ namespace game.Guide
             return false;
         }
 
-        public void handleUseSkill(int skillId, int playerSeq = 0)
+        public void handleUseSkill(int skillId, int playerSeq = myPlayerSeq)
         {
             tagPlayerInfo.Builder player = guidePlayers.Find(rsh => rsh.Seq == playerSeq);
 
@@ -1472,7 +1470,7 @@ namespace game.Guide
                 //主角的名次
                 for (int i = 0; i < scores.Count; i++)
                 {
-                    if (scores[i].Seq == 0)
+                    if (scores[i].Seq == myPlayerSeq)
                     {
                         // The position is zero-based. The task rank adds one, so first place
                         // becomes rank 1.
@@ -1804,7 +1802,7 @@ namespace game.Guide
         {
             for (int i = 0; i < guidePlayers.Count; i++)
             {
-                if (guidePlayers[i].Seq == 0)
+                if (guidePlayers[i].Seq == myPlayerSeq)
                     continue;
                 game.Player.Player player = (game.Player.Player)ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetPlayerBySeq(guidePlayers[i].Seq);
 
@@ -2135,7 +2133,7 @@ namespace game.Guide
         {
             for (int i = 0; i < guidePlayers.Count; i++)
             {
-                if (guidePlayers[i].Seq == 0)
+                if (guidePlayers[i].Seq == myPlayerSeq)
                     continue;
                 // NPCs loot the same way as the player, but their pickups never advance the lesson
                 // counters.
@@ -2149,7 +2147,7 @@ namespace game.Guide
         {
             for (int i = 0; i < guidePlayers.Count; i++)
             {
-                if (guidePlayers[i].Seq == 0)
+                if (guidePlayers[i].Seq == myPlayerSeq)
                     continue;
                 game.Player.Player player = (game.Player.Player)ScriptMgr.GetInstance().FindComponent<PlayerMgr>().GetPlayerBySeq(guidePlayers[i].Seq);
 
