@@ -44,23 +44,23 @@ public class NetHandlerComponent : AbstractComponent
     public bool loadAllHandlers()
     {
 		m_mapHandlers = new SortedDictionary<MsgIn, game.NetHandlers.AbstractHandlers>();
-        Assembly mm = Assembly.GetExecutingAssembly();
-        System.Type[] types = mm.GetTypes();
+        Assembly assembly = Assembly.GetExecutingAssembly();
+        System.Type[] types = assembly.GetTypes();
         foreach (System.Type t in types)
         {
             object[] attrs = t.GetCustomAttributes(typeof(game.NetHandlers.ICodeAnnotation), false);
             if (attrs.Length < 1)
                     continue; // not a message handler
-            game.NetHandlers.ICodeAnnotation p2x = (game.NetHandlers.ICodeAnnotation)(attrs[0]);
+            game.NetHandlers.ICodeAnnotation annotation = (game.NetHandlers.ICodeAnnotation)(attrs[0]);
 
-            if (m_mapHandlers.ContainsKey(p2x.MsgId))
+            if (m_mapHandlers.ContainsKey(annotation.MsgId))
             {
-                Debug.LogError("duplicated msg hander for msgId: " + p2x.MsgId);
+                Debug.LogError("duplicated msg hander for msgId: " + annotation.MsgId);
                 continue;
             }
 
 			game.NetHandlers.AbstractHandlers handler = (game.NetHandlers.AbstractHandlers)System.Activator.CreateInstance(t);
-			m_mapHandlers.Add(p2x.MsgId, handler);
+			m_mapHandlers.Add(annotation.MsgId, handler);
         }
         return true;
 	}
