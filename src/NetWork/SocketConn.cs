@@ -246,13 +246,13 @@ namespace game.NetWork
                         {
                             // Only a complete frame is cut out; a partial one stays for the next
                             // read.
-                            byte[] bytes2 = new byte[HEADER_CHUNK_SIZE];
-                            Buffer.BlockCopy(_curBuffer, lastPosition + HEADER_CHUNK_SIZE, bytes2, 0, HEADER_CHUNK_SIZE);
-                            Array.Reverse(bytes2);
+                            byte[] idBytes = new byte[HEADER_CHUNK_SIZE];
+                            Buffer.BlockCopy(_curBuffer, lastPosition + HEADER_CHUNK_SIZE, idBytes, 0, HEADER_CHUNK_SIZE);
+                            Array.Reverse(idBytes);
 
                             // foarmat data to message
                             CNetPackage package = new CNetPackage();
-                            package.code = BitConverter.ToInt32(bytes2, 0);
+                            package.code = BitConverter.ToInt32(idBytes, 0);
                             package.data = new byte[protoContentLength];
                             Buffer.BlockCopy(_curBuffer, lastPosition + HEADER_SIZE, package.data, 0, protoContentLength);
                             m_listRecvPackages.Enqueue(package);
