@@ -37,7 +37,7 @@ namespace game.NetWork
         const int MAX_PACKET_BUFFER_SIZE = 65535 * 10;
 
         Socket _sock;
-        IPEndPoint _currenEndPoint;
+        IPEndPoint _currentEndPoint;
         SocketAsyncEventArgs _socketAsyncEventArgs;
         ConnState _connState;
 
@@ -74,19 +74,19 @@ namespace game.NetWork
             _socketAsyncEventArgs = new SocketAsyncEventArgs();
             _socketAsyncEventArgs.Completed += _onConnected;
 
-            if (_currenEndPoint == null)
+            if (_currentEndPoint == null)
             {
-                _currenEndPoint = new IPEndPoint(IPAddress.Parse(CNetParam.ADDRESS), CNetParam.PORT);
+                _currentEndPoint = new IPEndPoint(IPAddress.Parse(CNetParam.ADDRESS), CNetParam.PORT);
             }
             else
             {
-                _currenEndPoint.Address = IPAddress.Parse(CNetParam.ADDRESS);
-                _currenEndPoint.Port = CNetParam.PORT;
+                _currentEndPoint.Address = IPAddress.Parse(CNetParam.ADDRESS);
+                _currentEndPoint.Port = CNetParam.PORT;
             }
             // State must be Connectting before ConnectAsync so the receive and send paths stay
             // idle until _onConnected marks it Connected.
             _connState = ConnState.Connectting;
-            _socketAsyncEventArgs.RemoteEndPoint = _currenEndPoint;
+            _socketAsyncEventArgs.RemoteEndPoint = _currentEndPoint;
             // A connect that completes at once raises no Completed event.
             if (!_sock.ConnectAsync(_socketAsyncEventArgs))
             {
