@@ -37,7 +37,7 @@ namespace game.NetWork
         const int MAX_PACKET_BUFFER_SIZE = 65535 * 10;
 
         Socket _sock;
-        IPEndPoint _currenEndPoint;
+        IPEndPoint _currentEndPoint;
         SocketAsyncEventArgs _socketAsyncEventArgs;
         ConnState _connState;
 
@@ -74,19 +74,19 @@ namespace game.NetWork
             _socketAsyncEventArgs = new SocketAsyncEventArgs();
             _socketAsyncEventArgs.Completed += _onConnected;
 
-            if (_currenEndPoint == null)
+            if (_currentEndPoint == null)
             {
-                _currenEndPoint = new IPEndPoint(IPAddress.Parse(CNetParam.ADDRESS), CNetParam.PORT);
+                _currentEndPoint = new IPEndPoint(IPAddress.Parse(CNetParam.ADDRESS), CNetParam.PORT);
             }
             else
             {
-                _currenEndPoint.Address = IPAddress.Parse(CNetParam.ADDRESS);
-                _currenEndPoint.Port = CNetParam.PORT;
+                _currentEndPoint.Address = IPAddress.Parse(CNetParam.ADDRESS);
+                _currentEndPoint.Port = CNetParam.PORT;
             }
             // State must be Connectting before ConnectAsync so the receive and send paths stay
             // idle until _onConnected marks it Connected.
             _connState = ConnState.Connectting;
-            _socketAsyncEventArgs.RemoteEndPoint = _currenEndPoint;
+            _socketAsyncEventArgs.RemoteEndPoint = _currentEndPoint;
             // A connect that completes at once raises no Completed event.
             if (!_sock.ConnectAsync(_socketAsyncEventArgs))
             {
@@ -246,13 +246,13 @@ namespace game.NetWork
                         {
                             // Only a complete frame is cut out; a partial one stays for the next
                             // read.
-                            byte[] bytes2 = new byte[HEADER_CHUNK_SIZE];
-                            Buffer.BlockCopy(_curBuffer, lastPosition + HEADER_CHUNK_SIZE, bytes2, 0, HEADER_CHUNK_SIZE);
-                            Array.Reverse(bytes2);
+                            byte[] idBytes = new byte[HEADER_CHUNK_SIZE];
+                            Buffer.BlockCopy(_curBuffer, lastPosition + HEADER_CHUNK_SIZE, idBytes, 0, HEADER_CHUNK_SIZE);
+                            Array.Reverse(idBytes);
 
                             // foarmat data to message
                             CNetPackage package = new CNetPackage();
-                            package.code = BitConverter.ToInt32(bytes2, 0);
+                            package.code = BitConverter.ToInt32(idBytes, 0);
                             package.data = new byte[protoContentLength];
                             Buffer.BlockCopy(_curBuffer, lastPosition + HEADER_SIZE, package.data, 0, protoContentLength);
                             m_listRecvPackages.Enqueue(package);
