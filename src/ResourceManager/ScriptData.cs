@@ -66,7 +66,6 @@ namespace game.ResourceManager
                 string[] tmpArray;
                 tmpArray = pos.Split(new string[] { "|" }, System.StringSplitOptions.RemoveEmptyEntries);
                 int faulsCount = tmpArray.Length;
-                // Every piece can be empty, as in "|,|"... wait
                 if (faulsCount == 0) return null;
                 else
                 {
