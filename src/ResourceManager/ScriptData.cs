@@ -65,12 +65,12 @@ namespace game.ResourceManager
             {
                 string[] tmpArray;
                 tmpArray = pos.Split(new string[] { "|" }, System.StringSplitOptions.RemoveEmptyEntries);
-                int faulsCount = tmpArray.Length;
-                if (faulsCount == 0) return null;
+                int count = tmpArray.Length;
+                if (count == 0) return null;
                 else
                 {
-                    mapObject[] results = new mapObject[faulsCount];
-                    for (int i = 0; i < faulsCount; ++i)
+                    mapObject[] results = new mapObject[count];
+                    for (int i = 0; i < count; ++i)
                     {
                         results[i] = GetMapObject(tmpArray[i], isPlayer);
                     }
