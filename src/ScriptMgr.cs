@@ -122,7 +122,7 @@ public class ScriptMgr : ScriptableObject
         // The indexer throws KeyNotFoundException for a type that was never registered. It does
         // not return null.
         AbstractComponent obj = m_mapComponents[t.ToString()];
-        return (T)((object)obj);
+        return (T)obj;
     }
 
     //--------------------------------------------------------游戏更新相关回调Begin-----------------------------------------------------------------
