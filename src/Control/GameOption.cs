@@ -13,7 +13,7 @@ namespace game.Control
         public override bool Init()
         {
             // Defaults on first launch: rocker mode 3, music on, sound on.
-            int savedPolicy = PlayerPrefs.GetInt("rocker", 3);
+            int savedPolicy = PlayerPrefs.GetInt("rocker", (int)RockerPolicy.D_Pad);
             // The int is cast without checks, so any stored value becomes the policy.
             _rockerPolicy = (RockerPolicy)savedPolicy;
             _enableBGM = PlayerPrefs.GetInt("BGM", 1) == 0 ? false : true;
