@@ -72,7 +72,7 @@ namespace game.Chest
 			this.CreateHpBar(pos);
 			this.ClearEffectMap();
 
-			this.ClearAnimatior();
+			this.ClearAnimator();
 		}
 
 		public void SetUpdateData(tagChestInfoUpdate chestUpdate){
@@ -181,7 +181,7 @@ namespace game.Chest
 		}
 
 		public void StoreSelf(){
-			this.ClearAnimatior ();
+			this.ClearAnimator ();
 			this.ClearMapCell ();
 			this.ClearEffectMap ();
 			HpUIManager.Instance._setHpBarIntoPool (this.hpBar.gameObject);
@@ -195,7 +195,7 @@ namespace game.Chest
 		/// Forcing a zero-time animator update applies the reset pose at once instead of on the
 		/// next frame.
 		/// </summary>
-		public void ClearAnimatior(){
+		public void ClearAnimator(){
 			this._animator.SetBool ("Death", false);
 			this._animator.SetBool ("Hit", false);
 			this._animator.Play(this.first_animationName);

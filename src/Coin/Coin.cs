@@ -41,7 +41,7 @@ namespace game.Coin
             SetPosition(game.Map.Map.Instance.ConvertPos(CoinInfo.Pos.X, CoinInfo.Pos.Y, ref pos));
             // Resets the animation because pooled coins would otherwise resume from their last
             // pose.
-            ClearAnimatior();
+            ClearAnimator();
         }
 
         void SetPosition(Vector3 vec)
@@ -70,7 +70,7 @@ namespace game.Coin
         /// Update(0) applies the restarted state at once, so the first rendered frame already shows
         /// the clip's start.
         /// </summary>
-        public void ClearAnimatior()
+        public void ClearAnimator()
         {
             _animator.Play(first_animationName);
             _animator.Update(0.0f);

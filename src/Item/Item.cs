@@ -71,7 +71,7 @@ namespace game.Item
        /// <summary>
         /// 清除当前Animator的部分状态
         /// </summary>
-        public void ClearAnimatior()
+        public void ClearAnimator()
         {
             _animator.Play(first_animationName);
             _animator.Update(0);
