@@ -145,7 +145,7 @@ public class SoundManager : MonoBehaviour
     /// A request for the track already playing is ignored; otherwise the current track becomes the
     /// fade-out track and a new one starts at volume 0.
     /// </summary>
-    public void PlayerBgm(int id)
+    public void PlayBgm(int id)
     {
         ResourceMgr mgr = ScriptMgr.GetInstance().FindComponent<ResourceMgr>();
         SoundData sound_Data = (SoundData)mgr.FindData(ResourceType.Sound, id);

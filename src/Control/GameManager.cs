@@ -106,7 +106,7 @@ namespace game.Control
             game.UI.UIManager.Instance.ShowWindow("OrderStatic",info);
 			// Sound effects are cleared before the result music starts.
 			SoundManager.Instance.ClearSound();
-			SoundManager.Instance.PlayerBgm(1004);
+			SoundManager.Instance.PlayBgm(1004);
         }
  
         void _enterBattle(S2C_SceneInfo info)

@@ -86,7 +86,7 @@ namespace game.UI
 
 			// The saved nickname is already in the field before the login request goes out.
 			_sendLogin ();
-			SoundManager.Instance.PlayerBgm (1001);
+			SoundManager.Instance.PlayBgm (1001);
 		}
 
 		public void OnDisable ()

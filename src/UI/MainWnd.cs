@@ -142,7 +142,7 @@ namespace game.UI
 			UIManager.Instance.ShowWindow("OSDWindow", null);
 
 			// bgm
-			SoundManager.Instance.PlayerBgm(1002);
+			SoundManager.Instance.PlayBgm(1002);
 			SoundManager.Instance.ClearSound();
 
 			_eventsEnable = true;
@@ -599,7 +599,7 @@ namespace game.UI
 			// landing within that second.
 			if(m==1 && s==10)
 			{
-				SoundManager.Instance.PlayerBgm(1003);
+				SoundManager.Instance.PlayBgm(1003);
 			}
 
 			if (m==0 && s == 0)

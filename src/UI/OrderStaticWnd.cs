@@ -242,7 +242,7 @@ namespace game.UI
             m_RankVaryUi.gameObject.SetActive(false);
             m_StatisticsUi.SetActive(false);
             m_OrderStaticUi.SetActive(true);
-            SoundManager.Instance.PlayerBgm(1001);
+            SoundManager.Instance.PlayBgm(1001);
             SoundManager.Instance.PlaySound(3008);
 
             game.Notification.Messenger.Broadcast(game.Notification.OperateNotify.BackToLogin);
