@@ -34,8 +34,8 @@ public class SoundManager : MonoBehaviour
                 _soundManager = gameObj.AddComponent<SoundManager>();
                 // Starts with the saved music and sound choices.
                 game.Control.GameOption option = ScriptMgr.GetInstance().FindComponent<game.Control.GameOption>();
-                _soundManager.BisStopBGM = option.BGMEnabled;
-                _soundManager.BisStopsound = option.SoundEnabled;
+                _soundManager.BisOpenBGM = option.BGMEnabled;
+                _soundManager.BisOpenSound = option.SoundEnabled;
             }
             return _soundManager;
         }
@@ -59,8 +59,8 @@ public class SoundManager : MonoBehaviour
 
     private GameObject originalAudio = null;
     List<AudioSource> SoundList = new List<AudioSource>();
-    private bool BisStopsound = true;
-    private bool BisStopBGM = true;
+    private bool BisOpenSound = true;
+    private bool BisOpenBGM = true;
 
 
     /// <summary>
@@ -82,9 +82,9 @@ public class SoundManager : MonoBehaviour
         audioObj.transform.SetParent(transform);
         audio = audioObj.GetComponent<AudioSource>();
         SoundList.Add(audio);
-        // BisStopsound is false while sound is switched off, so a newly created source gets muted
+        // BisOpenSound is false while sound is switched off, so a newly created source gets muted
         // too.
-        if (!BisStopsound)
+        if (!BisOpenSound)
         {
             for (int i = 0; i < SoundList.Count; i++)
             {
@@ -185,7 +185,7 @@ public class SoundManager : MonoBehaviour
             m_musicVolume = m_music.volume;
             m_music.volume = 0;
         }
-        if (!BisStopBGM)
+        if (!BisOpenBGM)
         {
             m_music.mute = true;
         }
@@ -201,25 +201,25 @@ public class SoundManager : MonoBehaviour
     /// <summary>
     /// Passing true mutes the track and records BGM as off, so tracks started later begin muted.
     /// </summary>
-    public void StopOrOpenBgm(bool bioclose)
+    public void StopOrOpenBgm(bool bisClose)
     {
         if (null != m_music)
-            m_music.mute = bioclose;
-        if (bioclose)
-            BisStopBGM = false;
+            m_music.mute = bisClose;
+        if (bisClose)
+            BisOpenBGM = false;
         else
-            BisStopBGM = true;
+            BisOpenBGM = true;
     }
-    public void StopOrOpenSound(bool bioclose)
+    public void StopOrOpenSound(bool bisClose)
     {
         for (int i = 0; i < SoundList.Count; i++)
         {
-            SoundList[i].mute = bioclose;
+            SoundList[i].mute = bisClose;
         }
-        if (bioclose)
-            BisStopsound = false;
+        if (bisClose)
+            BisOpenSound = false;
         else
-            BisStopsound = true;
+            BisOpenSound = true;
     }
     public void StopSound(int id)
     {
