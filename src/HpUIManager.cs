@@ -51,8 +51,8 @@ public class HpUIManager : MonoBehaviour {
 
     }
 
-    public GameObject _getHpBarFromPool(string prefebPath) {
-        return ArticlePool.Instance.SpawnObject(prefebPath);
+    public GameObject _getHpBarFromPool(string prefabPath) {
+        return ArticlePool.Instance.SpawnObject(prefabPath);
     }
 
     //给箱子用

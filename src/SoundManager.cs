@@ -55,7 +55,7 @@ public class SoundManager : MonoBehaviour
     private AudioSource m_music = null;
     private AudioSource m_Sound = null;
     private float m_musicVolume = 1.0f;
-    private float m_Soundolume = 1.0f;
+    private float m_SoundVolume = 1.0f;
 
     private GameObject originalAudio = null;
     List<AudioSource> SoundList = new List<AudioSource>();
@@ -136,9 +136,9 @@ public class SoundManager : MonoBehaviour
         Destroy(m_music.gameObject);
     }
 
-    public GameObject _getSoundFromPool(string prefebPath)
+    public GameObject _getSoundFromPool(string prefabPath)
     {
-        return game.Pool.ArticlePool.Instance.SpawnObject(prefebPath);
+        return game.Pool.ArticlePool.Instance.SpawnObject(prefabPath);
     }
 
     /// <summary>
