@@ -34,8 +34,8 @@ public class SoundManager : MonoBehaviour
                 _soundManager = gameObj.AddComponent<SoundManager>();
                 // Starts with the saved music and sound choices.
                 game.Control.GameOption option = ScriptMgr.GetInstance().FindComponent<game.Control.GameOption>();
-                _soundManager.BisStopBGM = option.BGMEnabled;
-                _soundManager.BisStopsound = option.SoundEnabled;
+                _soundManager.BisOpenBGM = option.BGMEnabled;
+                _soundManager.BisOpenSound = option.SoundEnabled;
             }
             return _soundManager;
         }
@@ -55,12 +55,12 @@ public class SoundManager : MonoBehaviour
     private AudioSource m_music = null;
     private AudioSource m_Sound = null;
     private float m_musicVolume = 1.0f;
-    private float m_Soundolume = 1.0f;
+    private float m_SoundVolume = 1.0f;
 
     private GameObject originalAudio = null;
     List<AudioSource> SoundList = new List<AudioSource>();
-    private bool BisStopsound = true;
-    private bool BisStopBGM = true;
+    private bool BisOpenSound = true;
+    private bool BisOpenBGM = true;
 
 
     /// <summary>
@@ -82,9 +82,9 @@ public class SoundManager : MonoBehaviour
         audioObj.transform.SetParent(transform);
         audio = audioObj.GetComponent<AudioSource>();
         SoundList.Add(audio);
-        // BisStopsound is false while sound is switched off, so a newly created source gets muted
+        // BisOpenSound is false while sound is switched off, so a newly created source gets muted
         // too.
-        if (!BisStopsound)
+        if (!BisOpenSound)
         {
             for (int i = 0; i < SoundList.Count; i++)
             {
@@ -136,16 +136,16 @@ public class SoundManager : MonoBehaviour
         Destroy(m_music.gameObject);
     }
 
-    public GameObject _getSoundFromPool(string prefebPath)
+    public GameObject _getSoundFromPool(string prefabPath)
     {
-        return game.Pool.ArticlePool.Instance.SpawnObject(prefebPath);
+        return game.Pool.ArticlePool.Instance.SpawnObject(prefabPath);
     }
 
     /// <summary>
     /// A request for the track already playing is ignored; otherwise the current track becomes the
     /// fade-out track and a new one starts at volume 0.
     /// </summary>
-    public void PlayerBgm(int id)
+    public void PlayBgm(int id)
     {
         ResourceMgr mgr = ScriptMgr.GetInstance().FindComponent<ResourceMgr>();
         SoundData sound_Data = (SoundData)mgr.FindData(ResourceType.Sound, id);
@@ -185,7 +185,7 @@ public class SoundManager : MonoBehaviour
             m_musicVolume = m_music.volume;
             m_music.volume = 0;
         }
-        if (!BisStopBGM)
+        if (!BisOpenBGM)
         {
             m_music.mute = true;
         }
@@ -201,25 +201,25 @@ public class SoundManager : MonoBehaviour
     /// <summary>
     /// Passing true mutes the track and records BGM as off, so tracks started later begin muted.
     /// </summary>
-    public void StopOrOpenBgm(bool bioclose)
+    public void StopOrOpenBgm(bool bisClose)
     {
         if (null != m_music)
-            m_music.mute = bioclose;
-        if (bioclose)
-            BisStopBGM = false;
+            m_music.mute = bisClose;
+        if (bisClose)
+            BisOpenBGM = false;
         else
-            BisStopBGM = true;
+            BisOpenBGM = true;
     }
-    public void StopOrOpenSound(bool bioclose)
+    public void StopOrOpenSound(bool bisClose)
     {
         for (int i = 0; i < SoundList.Count; i++)
         {
-            SoundList[i].mute = bioclose;
+            SoundList[i].mute = bisClose;
         }
-        if (bioclose)
-            BisStopsound = false;
+        if (bisClose)
+            BisOpenSound = false;
         else
-            BisStopsound = true;
+            BisOpenSound = true;
     }
     public void StopSound(int id)
     {
