@@ -51,18 +51,7 @@ namespace game.UI {
                         // parentWnd matches this object's name apply here.
                         if (v.parentWnd != this.name)
                             continue;
-                        GameObject go = this.gameObject;
-                        // path[0] names the window itself, so the walk down child transforms
-                        // starts at index 1.
-                        for (int i = 1; i < v.path.Length; i++)
-                        {
-                            // Find returns null for a missing child; the entry is then skipped.
-                            Transform child = go.transform.Find(v.path[i]);
-                            go = child != null ? child.gameObject : null;
-
-                            if (go == null)
-                                break;
-                        }
+                        GameObject go = FindPathTarget(v.path);
                         if (go == null)
                             continue;
                         
@@ -78,15 +67,7 @@ namespace game.UI {
                     {
                         if (v.parentWnd != this.name)
                             continue;
-                        GameObject go = this.gameObject;
-                        for (int i = 1; i < v.path.Length; i++)
-                        {
-                            if (go == null)
-                                continue;
-
-                            Transform child = go.transform.Find(v.path[i]);
-                            go = child != null ? child.gameObject : null;
-                        }
+                        GameObject go = FindPathTarget(v.path);
                         if (go == null)
                             continue;
 
@@ -98,14 +79,7 @@ namespace game.UI {
                     {
                         if (v.parentWnd != this.name)
                             continue;
-                        GameObject go = this.gameObject;
-                        for (int i = 1; i < v.path.Length; i++)
-                        {
-                            if (go == null)
-                                continue;
-                            Transform child = go.transform.Find(v.path[i]);
-                            go = child != null ? child.gameObject : null;
-                        }
+                        GameObject go = FindPathTarget(v.path);
                         if (go == null)
                             continue;
                         if (go.GetComponent<Button>() != null)
@@ -119,14 +93,7 @@ namespace game.UI {
                     {
                         if (v.parentWnd != this.name)
                             continue;
-                        GameObject go = this.gameObject;
-                        for (int i = 1; i < v.path.Length; i++)
-                        {
-                            Transform child = go.transform.Find(v.path[i]);
-                            go = child != null ? child.gameObject : null;
-                            if (go == null)
-                                break;
-                        }
+                        GameObject go = FindPathTarget(v.path);
                         if (go == null)
                             continue;
                         go.SetActive(true);
@@ -141,6 +108,19 @@ namespace game.UI {
                 default:
                     break;
             }
+        }
+        /// <summary>
+        /// Walks a guide path down this window's children. path[0] names the window itself, so the
+        /// walk starts at index 1; a missing child gives null, and the entry is then skipped.
+        /// </summary>
+        private GameObject FindPathTarget(string[] path)
+        {
+            Transform target = this.transform;
+            for (int i = 1; i < path.Length && target != null; i++)
+            {
+                target = target.Find(path[i]);
+            }
+            return target != null ? target.gameObject : null;
         }
         /// <summary>
         /// 隐藏
